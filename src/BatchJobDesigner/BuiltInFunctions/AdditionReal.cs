@@ -1,0 +1,13 @@
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    /// <summary>
+    /// Adds ints in spite of its name; no fractional values reach it.
+    /// </summary>
+    public class AdditionReal : BaseFunctions.FuncSameTwoArg<int>
+    {
+        public override object ExecuteCode()
+        {
+            return FirstArg + SecondArg;
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using Pelrivex.BatchJobDesigner.Interfaces;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    public class ConditionalProgramSegment : ProgramSegment
+    {
+        protected FunctionArgument ConditionsArg;
+        protected override void OnLoad()
+        {
+            ConditionsArg = Args[1];
+            DoArg = Args[2];
+            OnFailArg = Args[3];
+        }
+
+        /// <summary>
+        /// Stops at the first false condition; an empty list gives false, so the segment does not
+        /// run.
+        /// </summary>
+        protected bool CheckConditions()
+        {
+            bool failed = false;
+            foreach (var condition in ConditionsArg.ReturnableList)
+            {
+                failed = (bool)condition.Execute();
+                if (!failed)
+                    break;
+            }
+            return failed;
+        }
+        public override object ExecuteCode()
+        {
+            if (CheckConditions())
+                base.ExecuteCode();
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// Arguments 4 and 5 are the check period in seconds and whether to check the conditions before
+    /// starting.
+    /// </summary>
+    public class AdvConditionalProgramSegment : ConditionalProgramSegment
+    {
+        int CheckTimer;
+        bool failed;
+        bool CheckTimerInit;
+        bool closingThread;
+        Exception e;
+        System.Threading.Thread Continue;
+        public override object ExecuteCode()
+        {
+            failed = false;
+            closingThread = false;
+            CheckTimer = Args[4].First.Execute<int>();
+            CheckTimerInit = Args[5].First.Execute<bool>();
+            if (CheckTimerInit && !CheckConditions()) return null;
+            System.Threading.Timer ckeckin = new System.Threading.Timer(new System.Threading.TimerCallback(OnTimeout));
+            Continue = new System.Threading.Thread(ThreadedScript);
+            Continue.Start();
+            // The timer starts only after the worker thread exists, so OnTimeout always finds
+            // Continue set. A period of 0 turns the timer off, since Change with 0 fires once at
+            // once and never repeats.
+            ckeckin.Change(CheckTimer * 1000, CheckTimer * 1000);
+            Continue.Join();
+            ckeckin.Dispose();
+            if (failed)
+                ExecuteFail(e);
+            return null;
+        }
+        /// <summary>
+        /// Locks on this so setting closingThread and recording an error from the worker cannot
+        /// interleave.
+        /// </summary>
+        private void OnTimeout(object state)
+        {
+            lock (this)
+            {
+                if (!closingThread && !CheckConditions())
+                {
+                    closingThread = true;
+                    Continue.Abort();
+                }
+            }
+        }
+        private void ThreadedScript()
+        {
+            try
+            {
+                ExecuteProg();
+            }
+            catch (Exception _e)
+            {
+                lock (this)
+                {
+                    // An exception caused by the timeout's abort is not recorded as a failure.
+                    if (!closingThread)
+                    {
+                        failed = true;
+                        e = _e;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Ex = Pelrivex.BatchJobDesigner.Executables;
+using Pelrivex.BatchJobDesigner.Interfaces;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    public class EqualInteger : BaseFunctions.FuncSameTwoArg<int>
+    {
+        public override object ExecuteCode()
+        {
+            return FirstArg == SecondArg;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using BytesRoad.Net.Ftp;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    /// <summary>
+    /// Ends the session of a client returned by FtpConnect, with 0x7d0 as the timeout.
+    /// </summary>
+    public class FtpDisconnect : BaseFunctions.FuncSameOneArg<FtpClient>
+    {
+        public override object ExecuteCode()
+        {
+            FtpClient clientFtp = FirstArg;
+            logHeadline("Ftp: "+clientFtp.ToString()+" - Disconnect");
+            clientFtp.Disconnect(0x7d0);
+            return null;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Ex = Pelrivex.BatchJobDesigner.Executables;
+using Pelrivex.BatchJobDesigner.Interfaces;
+using System.IO;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    /// <summary>
+    /// Returns true once the reader has no more data to read.
+    /// </summary>
+    public class HasReachedEndOfFile : BaseFunctions.FuncSameOneArg<StreamReader>
+    {
+        public override object ExecuteCode()
+        {
+            return FirstArg.EndOfStream;
+        }
+    }
+}

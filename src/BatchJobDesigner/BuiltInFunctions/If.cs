@@ -1,0 +1,41 @@
+using System;
+using Pelrivex.BatchJobDesigner.Interfaces;
+using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    public class If:Function
+    {
+        FunctionArgument ConditionsArg;
+        FunctionArgument ThenArg;
+        FunctionArgument ElseArg;
+
+        protected override void OnLoad()
+        {
+            ConditionsArg = Args[0];
+            ThenArg = Args[1];
+            ElseArg = Args[2];
+        }
+        public override object ExecuteCode()
+        {
+            // All conditions must be true; the loop stops at the first false one. With no
+            // conditions the flag stays false, so the else branch runs.
+            bool innerLoopBreaked=false;
+            foreach (IReturnable a in ConditionsArg.ReturnableList)
+            {
+                // Each condition must return a boxed Boolean, or the cast throws.
+                innerLoopBreaked = (Boolean)((Executable)a).Execute();
+                if (!innerLoopBreaked) break;
+            }
+
+            if (innerLoopBreaked)
+                foreach (IReturnable a in ThenArg.ReturnableList)
+                    ((Executable)a).Execute();
+            else
+                foreach (IReturnable a in  ElseArg.ReturnableList)
+                    ((Executable)a).Execute();
+
+            return null;
+        }
+    }
+}

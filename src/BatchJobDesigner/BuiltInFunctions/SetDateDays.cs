@@ -1,0 +1,19 @@
+using System;
+using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    [Serializable]
+    public class SetDateDays: FuncTwoArg
+    {
+        public override object ExecuteCode()
+        {
+            int days = (int)FirstArg;
+            DateTime date = (DateTime)SecondArg;
+            // Replaces the day of the month; a day outside the month's range throws, and
+            // milliseconds are dropped.
+            return new DateTime(date.Year, date.Month, days, date.Hour, date.Minute, date.Second);
+        }
+
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using Pelrivex.BatchJobDesigner.Interfaces;
+using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
+using Ionic.Zip;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    public class Unzip : FuncSameTwoArg<String>
+    {
+        String ZipFolder;
+        String ToPath;
+        ExtractExistingFileAction OverwriteAction;
+
+        protected override bool DefaultAutLog()
+        {
+            return true;
+        }
+
+        public override bool CanAutoLog
+        {
+            get { return true; }
+        }
+
+        protected override void InitializeFunction()
+        {
+            // Argument 0 is the archive path, 1 is the target folder, and 2 is the DotNetZip rule
+            // for files that already exist.
+            ZipFolder = FirstArg;
+            ToPath = SecondArg;
+            OverwriteAction = (ExtractExistingFileAction)((Executable)Args[2].First).Execute();
+        }
+
+        protected override void LogBeforeAction()
+        {
+            logHeadline("Unzipping started");
+            logEntry("Zip folder: " + ZipFolder);
+            logEntry("To: " + ToPath);
+        }
+
+        protected override void LogAfterAction()
+        {
+            logHeadline("Unzipping successfully completed");
+        }
+        public override object ExecuteCode()
+        {
+            // If ExtractAll throws, Dispose is skipped and the archive stays open.
+            ZipFile z= ZipFile.Read(ZipFolder);
+            z.ExtractAll(ToPath, OverwriteAction);
+            z.Dispose();
+            return null;
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using Ionic.Zip;
+using Pelrivex.BatchJobDesigner.Lib;
+using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
+
+namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
+{
+    /// <summary>
+    /// The first argument is the file to add, the second the zip path and the third the folder
+    /// inside the archive. The folder is joined to the name with no separator, so it should end
+    /// with one, such as "docs/".
+    /// </summary>
+    public class ZipFileToFolder : FuncSameThreeArg<string>
+    {
+        String ZipFolder;
+        String Filepath; 
+        String archive;
+
+        protected override bool DefaultAutLog()
+        {
+            return true;
+        }
+
+        public override bool CanAutoLog
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        protected override void InitializeFunction()
+        {
+            // The zip path is the second argument, not the first.
+            ZipFolder = (String)this.SecondArg;
+            Filepath = (String)this.FirstArg;
+            archive = (String)this.ThirdArg;
+        }
+
+        protected override void LogBeforeAction()
+        {
+            logHeadline("Zipping file to folder");
+            logEntry("File: " + Filepath);
+            logEntry("Zip folder: " + ZipFolder);
+        }
+
+        protected override void LogAfterAction()
+        {
+            logHeadline("Zipping successfully completed");
+        }
+
+        public override object ExecuteCode()
+        {
+            // Open a zip File, or create it if it doesn't exists
+            ZipFile zip;
+            // An existing archive is opened and added to. Otherwise a new one is created at that
+            // path.
+            if(File.Exists(ZipFolder)) {
+                zip = ZipFile.Read(ZipFolder);
+            } else{
+                //First recursively create necessary directories
+                DirectoryExtra.CreateMissingDir(ZipFolder);
+                zip = new ZipFile(ZipFolder);
+            }
+
+            
+            int no = 1;
+            String name = Path.GetFileName(Filepath);
+
+            // Name clashes get a counter: if "a.txt" exists the name becomes "a1.txt", then
+            // "a2.txt".
+            while (zip.ContainsEntry(archive + name))
+            {
+                name = Path.GetFileNameWithoutExtension(Filepath) + no + Path.GetExtension(Filepath);
+                no++;
+            }
+
+            // The file is copied to temp under the free name, because AddFile names the entry
+            // after the file on disk.
+            String newpath = Path.GetTempPath() + "\\" + name;
+            // Overwrite is on, so an earlier temp file with that name is replaced.
+            File.Copy(Filepath, newpath, true);
+                     
+            // Add to zip
+            zip.AddFile(newpath, archive);
+
+            // Save
+            zip.Save();
+            // Delete temp
+            File.Delete(newpath);
+            // Dispose
+            zip.Dispose();
+            return null;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using Pelrivex.BatchJobDesigner.Interfaces;
+using Pelrivex.BatchJobDesignerLib.Events;
+
+namespace Pelrivex.BatchJobDesigner
+{
+    /// <summary>
+    /// Runs the statements of a user-declared function and reloads its signature whenever the
+    /// declaration's skeleton changes.
+    /// </summary>
+    public class CustomFunction : Function
+    {
+        private DeclaredCustomFunction d;
+        
+        public CustomFunction(DeclaredCustomFunction d)
+        {
+            this.d = d;            
+            BelongTo = d;
+            LoadInfo(d.Skeleton);
+            d.SkeletonChanged += new ChangedVariableEventHandler(d_SkeletonChanged);
+        }
+
+        void d_SkeletonChanged(object sender, ChangedVariableEventArgs e)
+        {
+            LoadInfo(d.Skeleton);
+        }
+
+        public override object ExecuteCode()
+        {
+            // Each statement must be Executable; otherwise the cast throws an
+            // InvalidCastException.
+            foreach (IReturnable r in d.ReturnableList)
+            {
+                ((Executable)r).Execute();
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Pelrivex.BatchJobDesigner.Lib
+{
+    /// <summary>
+    /// Returns its argument unchanged, so only its declared type changes.
+    /// </summary>
+    public class ObjectCaster : BaseFunctions.FuncOneArg
+    {
+        public override object ExecuteCode()
+        {
+            return FirstArg;
+        }
+    }
+}

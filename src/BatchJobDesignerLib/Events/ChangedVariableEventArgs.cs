@@ -1,0 +1,40 @@
+using System;
+using Ex = Pelrivex.BatchJobDesigner.Executables;
+
+namespace Pelrivex.BatchJobDesignerLib.Events
+{
+    /// <summary>
+    /// Carries a variable's old and new values; only the new value may be changed by handlers.
+    /// </summary>
+    public class ChangedVariableEventArgs : EventArgs
+    {
+        object old;
+        object newe;
+
+        public object Old
+        {
+            get
+            {
+                return old;
+            }
+        }
+
+        public object New
+        {
+            get
+            {
+                return newe;
+            }
+            set
+            {
+                newe = value;
+            }
+        }
+
+        public ChangedVariableEventArgs(object Old, object New)
+        {
+            old = Old;
+            newe = New;
+        }
+    }
+}
