@@ -3,7 +3,6 @@ using System.Linq;
 using Pelrivex.BatchJob.Language;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJobDesigner.ConstantTypes;
-using Pelrivex.BatchJobDesigner.Language;
 using System.Xml;
 
 namespace Pelrivex.BatchJobDesigner

@@ -1,6 +1,5 @@
 using System;
 using Pelrivex.BatchJobDesigner.ConstantTypes;
-using Pelrivex.BatchJobDesigner.Language;
 using Pelrivex.BatchJob.Language;
 using Pelrivex.BatchJobDesigner.Lib;
 

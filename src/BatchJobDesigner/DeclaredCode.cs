@@ -1,7 +1,5 @@
 using System;
 using Pelrivex.BatchJobDesigner.Interfaces;
-using Pelrivex.BatchJobDesignerLib.Binding;
-using Pelrivex.BatchJobDesigner.Controls;
 using Pelrivex.BatchJobDesigner.Events;
 using Pelrivex.BatchJobDesignerLib.Events;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using Pelrivex.BatchJobDesigner.Lib;
 using Pelrivex.BatchJobDesigner.Events;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Widgets;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions;
 using Pelrivex.BatchJobDesigner.Interfaces;
 

@@ -178,8 +178,9 @@ namespace Pelrivex.BatchJobDesigner
             {
                 try
                 {
-                    // Types with no namespace have a null Namespace and land in the empty catch.
-                    if (t.Namespace.Equals("Pelrivex.BatchJobDesigner.BuiltInFunctions"))
+                    // Types with no namespace have a null Namespace and land in the empty catch;
+                    // the compiler's own types for lambdas (<>c) are no functions.
+                    if (t.Namespace.Equals("Pelrivex.BatchJobDesigner.BuiltInFunctions") && !t.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute), false))
                     {
                         try
                         {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Ex = Pelrivex.BatchJobDesigner.Executables;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Microsoft.Office.Interop.Visio;
 using System.Reflection;

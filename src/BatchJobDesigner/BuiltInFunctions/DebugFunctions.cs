@@ -79,9 +79,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             string message = (string)FirstArg;
             MailWarner mw = (MailWarner)SecondArg;
             Priority prior = (Priority)ThirdArg;
-            // Every warning above info raises the process exit code by one, so the exit code
+            // Every warning above None raises the process exit code by one, so the exit code
             // counts the warnings sent.
-            if (!Equals(prior, Priority.info)) Environment.ExitCode++;
+            if (!Equals(prior, Priority.None)) Environment.ExitCode++;
             mw.AddMessage(message, prior);
 
             logAutoHeadline("Warning sent with mail: " + message);

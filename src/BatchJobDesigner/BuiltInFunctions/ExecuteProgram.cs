@@ -1,6 +1,5 @@
 using System;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Language;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 using System.Diagnostics;

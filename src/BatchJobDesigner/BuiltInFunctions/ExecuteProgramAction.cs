@@ -1,11 +1,7 @@
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Res;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 using Pelrivex.BatchJobDesignerLib;
-using Pelrivex.BatchJobDesigner.Lib.LogEng;
-using Pelrivex.BatchJobDesigner.Context;
-using Pelrivex.BatchJobDesignerLib.Enums;
 using System.Diagnostics;
 
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Declaration;
 using Pelrivex.BatchJobDesigner.Events;
 using Pelrivex.BatchJobDesigner.Exceptions;
 using Pelrivex.BatchJobDesigner.Interfaces;

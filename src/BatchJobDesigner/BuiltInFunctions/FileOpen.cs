@@ -1,6 +1,5 @@
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Res;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 using Pelrivex.BatchJobDesignerLib;
 using System.IO;

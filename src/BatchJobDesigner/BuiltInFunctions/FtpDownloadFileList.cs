@@ -5,7 +5,6 @@ using Pelrivex.BatchJob.Language;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 using Pelrivex.BatchJobDesigner;
-using Pelrivex.BatchJobDesigner.Language;
 
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Declaration;
 using Pelrivex.BatchJobDesigner.Events;
 using Pelrivex.BatchJobDesigner.Interfaces;
 

@@ -1,7 +1,5 @@
 using System;
-using Ex = Pelrivex.BatchJobDesigner.Executables;
 using Pelrivex.BatchJobDesigner.Interfaces;
-using Pelrivex.BatchJobDesignerLib.CustomType;
 
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {

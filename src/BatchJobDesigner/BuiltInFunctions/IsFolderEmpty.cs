@@ -1,5 +1,4 @@
 using System.Linq;
-using Ex = Pelrivex.BatchJobDesigner.Executables;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using System.IO;
 

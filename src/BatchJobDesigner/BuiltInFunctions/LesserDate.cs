@@ -1,5 +1,4 @@
 using System;
-using Ex = Pelrivex.BatchJobDesigner.Executables;
 using Pelrivex.BatchJobDesigner.Interfaces;
 
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Ex = Pelrivex.BatchJobDesigner.Executables;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using System.IO;
 

@@ -1,4 +1,3 @@
-using Ex = Pelrivex.BatchJobDesigner.Executables;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJobDesignerLib;
 

@@ -50,6 +50,11 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 logHeadline("Was unsuccessful in spliting file");
         }
         #endregion
+
+        public override object ExecuteCode()
+        {
+            throw new NotSupportedException("SPLIT_TEXT_FILE comes with issue 9 (Word functions)");
+        }
     }
 
     public class CreateStringList : Function

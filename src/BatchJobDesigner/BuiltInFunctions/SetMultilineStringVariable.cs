@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
-using Pelrivex.BatchJobDesigner.BuiltInFunctions.Parser;
 using Oracle.DataAccess.Client;
 using Pelrivex.BatchJobDesigner.Interfaces;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Res;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions

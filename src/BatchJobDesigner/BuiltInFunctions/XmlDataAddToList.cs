@@ -1,5 +1,4 @@
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
-using Pelrivex.BatchJobDesigner.BuiltInFunctions.Parser;
 using Pelrivex.BatchJobDesigner.Lib;
 using Pelrivex.BatchJobDesignerLib;
 using System.ComponentModel.Design;

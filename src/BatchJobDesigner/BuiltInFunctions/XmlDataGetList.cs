@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using Pelrivex.BatchJobDesigner.Interfaces;
 using Pelrivex.BatchJob.Language;
-using Pelrivex.BatchJobDesigner.Res;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 using Pelrivex.BatchJobDesigner.Lib;
-using Pelrivex.BatchJobDesigner.Lib.LogEng;
-using Pelrivex.BatchJobDesigner.Context;
 
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {

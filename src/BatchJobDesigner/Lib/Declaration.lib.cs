@@ -1,6 +1,5 @@
 using Pelrivex.BatchJob.Language;
 using Pelrivex.BatchJobDesigner.ConstantTypes;
-using Pelrivex.BatchJobDesigner.Language;
 using Pelrivex.BatchJobDesignerLib;
 using Pelrivex.BatchJobDesigner.Lib;
 

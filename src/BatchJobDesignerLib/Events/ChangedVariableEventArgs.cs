@@ -1,5 +1,4 @@
 using System;
-using Ex = Pelrivex.BatchJobDesigner.Executables;
 
 namespace Pelrivex.BatchJobDesignerLib.Events
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelrivex.BatchJob.Language.Engines;
 
 namespace Pelrivex.BatchJob.Language.FunctionSkeletons {
     /// <summary>

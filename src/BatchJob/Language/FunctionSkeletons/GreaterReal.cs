@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Pelrivex.BatchJob.Language.Engines;
 
 namespace Pelrivex.BatchJob.Language.FunctionSkeletons {
     /// <summary>

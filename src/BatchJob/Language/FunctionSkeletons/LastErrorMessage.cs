@@ -1,4 +1,3 @@
-using Pelrivex.BatchJob.Language.Engines;
 
 namespace Pelrivex.BatchJob.Language.FunctionSkeletons {
     /// <summary>

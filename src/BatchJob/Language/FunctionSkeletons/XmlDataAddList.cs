@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Pelrivex.BatchJob.Language.Engines;
 
 namespace Pelrivex.BatchJob.Language.FunctionSkeletons {
     /// <summary>

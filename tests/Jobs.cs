@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using Pelrivex.BatchJobDesigner;
+using Xunit;
+
+// BatchDesigner is a singleton: the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public static class Jobs
+    {
+        /// <summary>
+        /// Loads the job file and runs it as Executer/Program.cs does; returns what it printed.
+        /// </summary>
+        public static string Run(string path)
+        {
+            BatchDesigner designer = BatchDesigner.Instance;
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                designer.Load(path);
+                designer.Execute();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString().Replace("\r", "");
+        }
+
+        /// <summary>
+        /// Writes the program's main part (and variables) to a job file, then runs it.
+        /// </summary>
+        public static string RunMain(string main, string variables = "")
+        {
+            string path = Path.Combine(Path.GetTempPath(), "job_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><program><variables>" + variables
+                + "</variables><main>" + main + "</main></program>");
+            try
+            {
+                return Run(path);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
