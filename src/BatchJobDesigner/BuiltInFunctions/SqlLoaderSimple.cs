@@ -80,10 +80,10 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             string log = logfolder + "\\" + ctlname + extension + ".log";
 
             Process oracleSQLLoader = new Process();
-            // Found through PATH, hence the FileNotFoundException handling below.
+            // Found through PATH; a missing program throws the Win32Exception handled below.
             oracleSQLLoader.StartInfo.FileName = "sqlldr";
             oracleSQLLoader.StartInfo.Arguments =
-                    "userid=" + user + "@" + server + "/" + pass +
+                    "userid=" + user + "/" + pass + "@" + server +
                     ", control='" + ctl + "'" +
                         ", log='" + log + "'" +
                         ", data='" + data + "'" +
@@ -94,7 +94,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             {
                 oracleSQLLoader.Start();
                 oracleSQLLoader.WaitForExit();
-            }catch (System.IO.FileNotFoundException){
+            }catch (System.ComponentModel.Win32Exception){
                 throw new Exception("The Program sqlldr was not found on the machine, either install oracle client with utility sqlldr or if it is installed add the path to it under windows environment variable, in the variable PATH");
             }
             // Kept in the field so LogAfterAction reports the raw code, before the adjustment
