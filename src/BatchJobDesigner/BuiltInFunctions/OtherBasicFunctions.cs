@@ -13,8 +13,7 @@ using Pelrivex.BatchJobDesigner.ConstantTypes;
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {
     /// <summary>
-    /// Logs the split attempt, but success is never set here, so the after log always reports
-    /// failure.
+    /// Splits a Word document into one file per page and logs whether it succeeded.
     /// </summary>
     public class SplitTextFile : FuncSameTwoArg<string>
     {
@@ -51,9 +50,77 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         }
         #endregion
 
+        /// <summary>
+        /// Drives Word as ConvertTextFileFormat does: each page of the first argument goes into a
+        /// new document saved as [folder]\[name]_page_[n][extension], in the original's format.
+        /// </summary>
         public override object ExecuteCode()
         {
-            throw new NotSupportedException("SPLIT_TEXT_FILE comes with issue 9 (Word functions)");
+            Microsoft.Office.Interop.Word.ApplicationClass myWordApp = null;
+            List<string> pageFiles = new List<string>();
+
+            Exception Ex = null;
+            try
+            {
+                success = false;
+                object m = System.Reflection.Missing.Value;
+                object fileName = file;
+                object openReadOnly = true;
+                object visible = true;
+                object saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
+                object originalFormat = Microsoft.Office.Interop.Word.WdOriginalFormat.wdWordDocument;
+                object what = Microsoft.Office.Interop.Word.WdGoToItem.wdGoToPage;
+                object which = Microsoft.Office.Interop.Word.WdGoToDirection.wdGoToAbsolute;
+                string extension = Path.GetExtension(file);
+                object saveFormat = Pelrivex.BatchJobDesignerLib.OracleLib.WordFormats.ExtToFormat(extension);
+
+                myWordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+
+                Microsoft.Office.Interop.Word.Document document = myWordApp.Documents.Open(
+                    ref fileName,
+                    ref m, ref visible,
+                    ref m, ref m, ref m,
+                    ref m, ref m, ref m,
+                    ref m, ref m, ref m,
+                    ref m, ref m, ref openReadOnly, ref m);
+
+                int pages = document.ComputeStatistics(Microsoft.Office.Interop.Word.WdStatistic.wdStatisticPages, ref m);
+                for (int n = 1; n <= pages; n++)
+                {
+                    object page = n;
+                    object nextPage = n + 1;
+                    object start = document.GoTo(ref what, ref which, ref page, ref m).Start;
+                    // The page break that ends a page stays out of its file.
+                    object end = n < pages ? document.GoTo(ref what, ref which, ref nextPage, ref m).Start - 1 : document.Content.End;
+
+                    Microsoft.Office.Interop.Word.Document pageDocument = myWordApp.Documents.Add(ref m, ref m, ref m, ref visible);
+                    pageDocument.Content.FormattedText = document.Range(ref start, ref end).FormattedText;
+
+                    object pageFile = SecondArg + "\\" + Path.GetFileNameWithoutExtension(file) + "_page_" + n + extension;
+                    pageDocument.SaveAs(ref pageFile, ref saveFormat, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m);
+                    pageDocument.Close(ref saveChanges, ref originalFormat, ref m);
+                    pageFiles.Add((string)pageFile);
+                }
+
+                document.Close(ref saveChanges, ref originalFormat, ref m);
+                success = true;
+            }
+            catch (Exception e)
+            {
+                Ex = e;
+            }
+            // Word is quit whether or not the split failed, as in ConvertTextFileFormat.
+            if (myWordApp != null)
+            {
+                object saveChanges = false;
+                object originalFormat = System.Reflection.Missing.Value;
+                object routeDocument = System.Reflection.Missing.Value;
+                myWordApp.Quit(ref saveChanges, ref originalFormat, ref routeDocument);
+            }
+
+            if (Ex != null)
+                throw Ex;
+            return pageFiles;
         }
     }
 
