@@ -16,13 +16,24 @@ namespace Tests
         public static string Run(string path)
         {
             BatchDesigner designer = BatchDesigner.Instance;
+            return Capture(() =>
+            {
+                designer.Load(path);
+                designer.Execute();
+            });
+        }
+
+        /// <summary>
+        /// What the action prints.
+        /// </summary>
+        public static string Capture(Action action)
+        {
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(output);
             try
             {
-                designer.Load(path);
-                designer.Execute();
+                action();
             }
             finally
             {
@@ -32,13 +43,22 @@ namespace Tests
         }
 
         /// <summary>
-        /// Writes the program's main part (and variables) to a job file, then runs it.
+        /// Writes a job file of the program's variables and main part; returns its path.
         /// </summary>
-        public static string RunMain(string main, string variables = "")
+        public static string Write(string main, string variables = "")
         {
             string path = Path.Combine(Path.GetTempPath(), "job_" + Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><program><variables>" + variables
                 + "</variables><main>" + main + "</main></program>");
+            return path;
+        }
+
+        /// <summary>
+        /// Writes the program to a job file, then runs it.
+        /// </summary>
+        public static string RunMain(string main, string variables = "")
+        {
+            string path = Write(main, variables);
             try
             {
                 return Run(path);

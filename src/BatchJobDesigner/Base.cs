@@ -42,7 +42,8 @@ namespace Pelrivex.BatchJobDesigner
             ParsedNode = null;
 
             // The order of the tests decides the type: quoted string, then DateTime, Boolean, int
-            // and finally double. Date and number parsing use the current culture.
+            // and finally double. Dates and numbers are read in the form the constants save, in
+            // any culture.
             string InnerValue = n.InnerText;
 
             // Match "<value>" for strings
@@ -58,7 +59,7 @@ namespace Pelrivex.BatchJobDesigner
             }
 
             DateTime dt;
-            if (DateTime.TryParse(InnerValue, out dt))
+            if (DateTime.TryParseExact(InnerValue, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt))
             {
                 ParsedNode = new ConstantTypes.DateTimeConstant(dt);
                 return true;
@@ -81,7 +82,7 @@ namespace Pelrivex.BatchJobDesigner
             }
 
             double realNum;
-            if (double.TryParse(InnerValue, out realNum))
+            if (double.TryParse(InnerValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out realNum))
             {
                 ParsedNode = new ConstantTypes.RealConstant(realNum);
                 return true;

@@ -558,6 +558,7 @@ namespace Pelrivex.BatchJobDesigner
         {
             // Throws if no debug session was started, since debugThread is then null.
             debugThread.Abort();
+            debugThread.Join();
             debugThread = null;
             StoppedDebugging?.Invoke(this, new EventArgs());
         }
@@ -575,6 +576,10 @@ namespace Pelrivex.BatchJobDesigner
             {
                 Console.WriteLine("Error occured:");
                 Console.WriteLine(e.Message);
+            }
+            finally
+            {
+                this.DebugModeOn = false;
             }
         }
 

@@ -26,6 +26,10 @@ namespace Pelrivex.BatchJobDesigner
 
         public override object ExecuteCode()
         {
+            // The call's arguments are the parameters of the declaration, in the same order.
+            int i = 0;
+            foreach (BuiltInFunctions.CreateFunctionVariable parameter in d.Declartion.Args[2].ReturnableList)
+                parameter.Var.CurrentValue = ((Executable)Args[i++].First).Execute();
             // Each statement must be Executable; otherwise the cast throws an
             // InvalidCastException.
             foreach (IReturnable r in d.ReturnableList)

@@ -186,7 +186,8 @@ namespace Pelrivex.BatchJobDesigner
     public XmlNode SaveFull(XmlDocument doc)
     {
       XmlNode ret = doc.CreateElement(XmlName);
-      XmlNode valueNode = Value.Save(doc);
+      // An undeclared variable that a program uses has no value to save.
+      XmlNode valueNode = Value?.Save(doc);
       if (valueNode != null)
       {
         ret.AppendChild(valueNode);

@@ -343,6 +343,7 @@ namespace Pelrivex.BatchJobDesigner
             foreach (FunctionArgument arg in Args)
             {
                 XmlNode n = arg.Save(doc);
+                if (n == null) continue;
                 // An empty comment is put before each text argument so adjacent text nodes stay
                 // apart; TryParse skips comments when reading back.
                 if (n.NodeType == XmlNodeType.Text)
@@ -414,13 +415,19 @@ namespace Pelrivex.BatchJobDesigner
             object result;
 
             // A single-line function runs with breaking turned off, so nested calls do not stop
-            // again; the mode is restored afterwards, but not if ExecuteCode throws.
+            // again; the mode is restored afterwards, also when ExecuteCode throws.
             if (!Info.IsMultiLineFunc)
             {
                 var temp = Enviroment.DebugMode;
                 Enviroment.DebugMode = DebugMode.NeverBreak;
-                result = ExecuteCode();
-                Enviroment.DebugMode = temp;
+                try
+                {
+                    result = ExecuteCode();
+                }
+                finally
+                {
+                    Enviroment.DebugMode = temp;
+                }
             }
             else
                 result = ExecuteCode();

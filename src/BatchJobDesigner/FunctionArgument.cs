@@ -346,7 +346,8 @@ namespace Pelrivex.BatchJobDesigner
 
                 return node;
             }
-            else return First.Save(doc);          
+            // An argument whose value was removed saves nothing.
+            else return First?.Save(doc);          
         }
 
         internal void ParseNodes(BatchDesigner enviroment,XmlNode n)

@@ -39,15 +39,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             Args[0].Added += FunctionText_Changed;
             Args[1].Added += ReturnType_Set;
             Args[2].Added += Variable_Added;
-            Args[2].Replaced += FunctionVariables_Replaced;
-        }
-
-        /// <summary>
-        /// A replacement variable takes over the Var of the one it replaces.
-        /// </summary>
-        void FunctionVariables_Replaced(object sender, IReturnableReplaceEventArgs e)
-        {
-            ((CreateFunctionVariable)e.InsertedVal).DesignVariable(((CreateFunctionVariable)e.Old).Var);
+            // Replace goes through AddAfter as well.
+            Args[2].AddedAfter += (sender, e) => Variable_Added(sender, new IReturnableAddedEventArgs(e.InsertedVal, false));
+            Args[2].AddedBefore += (sender, e) => Variable_Added(sender, new IReturnableAddedEventArgs(e.InsertedVal, true));
         }
 
         void Variable_Added(object sender, IReturnableAddedEventArgs e)

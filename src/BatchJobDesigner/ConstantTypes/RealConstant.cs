@@ -87,9 +87,10 @@ namespace Pelrivex.BatchJobDesigner.ConstantTypes
 
         public override XmlNode Save(XmlDocument doc)
         {
-            // Culture-dependent conversion: with a comma-decimal culture this saves "1,5", which
-            // differs from the designer text.
-            return doc.CreateTextNode(""+p);
+            // Every digit, in the invariant form that Constant.TryParse reads; a whole number keeps
+            // ".0" so it does not read back as an integer.
+            string text = p.ToString("R", CultureInfo.InvariantCulture);
+            return doc.CreateTextNode(p % 1 == 0 && !text.Contains("E") ? text + ".0" : text);
         }
 
         #endregion
