@@ -3,7 +3,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     /// <summary>
     /// Adds ints in spite of its name; no fractional values reach it.
     /// </summary>
-    public class AdditionReal : BaseFunctions.FuncSameTwoArg<int>
+    public class AdditionReal : BaseFunctions.FuncSameTwoArg<double>
     {
         public override object ExecuteCode()
         {

@@ -15,6 +15,8 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             Variable var = (Variable)this.Args[0].First;
             List<string> lst = (List<string>)this.SecondArg;
+            // A CANCEL_LOOP left over from outside this loop does not stop it.
+            Enviroment.BreakNext = false;
 
             foreach (string s in lst)
             {
@@ -22,7 +24,8 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 foreach (IReturnable ret in this.Args[2].ReturnableList)
                 {
                     ret.Execute();
-
+                    if (Enviroment.BreakNext)
+                        return null;
                 }
             }
             return null;

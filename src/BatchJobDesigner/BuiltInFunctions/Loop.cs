@@ -19,6 +19,8 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         public override object ExecuteCode()
         {
             bool exit = false;
+            // A CANCEL_LOOP left over from outside this loop does not stop it.
+            Enviroment.BreakNext = false;
             while (!exit)
             {
                 foreach (Interfaces.Executable e in DoArg.ReturnableList)

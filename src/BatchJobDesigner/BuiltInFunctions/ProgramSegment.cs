@@ -47,7 +47,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         }
         /// <summary>
         /// A thread abort is not handled as a failure. The error is on the Errors stack only while
-        /// the failure steps run.
+        /// the failure steps run, also when one of them throws.
         /// </summary>
         public void ExecuteFail(Exception e)
         {
@@ -55,9 +55,15 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 return;
             crashed = true;
             Enviroment.Errors.Push(e);
-            foreach (var ret in OnFailArg.ReturnableList)
-                ret.Execute();
-            Enviroment.Errors.Pop();
+            try
+            {
+                foreach (var ret in OnFailArg.ReturnableList)
+                    ret.Execute();
+            }
+            finally
+            {
+                Enviroment.Errors.Pop();
+            }
         }
         /// <summary>
         /// Errors from the body are caught here, so the segment always returns null to its caller.

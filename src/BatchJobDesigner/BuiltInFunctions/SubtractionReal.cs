@@ -3,12 +3,10 @@ using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {
-    public class SubtractionReal : FuncSameTwoArg<int>
+    public class SubtractionReal : FuncSameTwoArg<double>
     {
         public override object ExecuteCode()
         {
-            // Integer subtraction that can wrap around on overflow, even though the class is named
-            // Real.
             return FirstArg - SecondArg;
         }
     }

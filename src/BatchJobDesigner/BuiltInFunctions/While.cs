@@ -20,17 +20,18 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         }
         public override object ExecuteCode()
         {
-            // The condition is evaluated again before every pass.
+            // A CANCEL_LOOP left over from outside this loop does not stop it. The condition is
+            // evaluated again before every pass.
+            Enviroment.BreakNext = false;
             while (!this.ConditionArg.First.Execute<bool>())
             {
                 foreach (IReturnable ret in this.DoArg.ReturnableList)
                 {
                     ret.Execute();
-                    // BreakNext only skips the rest of this pass's steps. The condition is still
-                    // checked afterwards.
+                    // BreakNext ends the loop, skipping the rest of this pass's steps.
                     if (Enviroment.BreakNext)
                     {
-                        break;
+                        return null;
                     }
                 }
 
