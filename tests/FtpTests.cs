@@ -11,9 +11,8 @@ namespace Tests
     /// <summary>
     /// Runs the FTP functions against Debian's pyftpdlib on 127.0.0.1.
     /// </summary>
-    public class FtpTests : IDisposable
+    public class FtpTests : InTempFolder
     {
-        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ftp_" + Guid.NewGuid().ToString("N"))).FullName;
         readonly int port;
         readonly Process server;
 
@@ -36,10 +35,10 @@ namespace Tests
             }
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             server.Kill();
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
         string Connect(string password)

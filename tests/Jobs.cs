@@ -69,4 +69,17 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>
+    /// A test class that works in a new temporary folder, removed after each test.
+    /// </summary>
+    public abstract class InTempFolder : IDisposable
+    {
+        protected readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "test_" + Guid.NewGuid().ToString("N"))).FullName;
+
+        public virtual void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+    }
 }

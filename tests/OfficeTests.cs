@@ -7,15 +7,8 @@ namespace Tests
     /// <summary>
     /// The Word functions through the Word stand-in of stubs/.
     /// </summary>
-    public class OfficeTests : IDisposable
+    public class OfficeTests : InTempFolder
     {
-        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "word_" + Guid.NewGuid().ToString("N"))).FullName;
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
-
         string Convert(string to)
         {
             File.WriteAllText(Path.Combine(dir, "letter.rtf"), "{\\rtf1 Dear reader}");

@@ -7,15 +7,14 @@ namespace Tests
     /// <summary>
     /// ORACLE_* and SQL_* through the Oracle client replacement (SQLite) and the sqlldr stand-in.
     /// </summary>
-    public class OracleTests : IDisposable
+    public class OracleTests : InTempFolder
     {
-        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sql_" + Guid.NewGuid().ToString("N"))).FullName;
         readonly string path = Environment.GetEnvironmentVariable("PATH");
 
-        public void Dispose()
+        public override void Dispose()
         {
             Environment.SetEnvironmentVariable("PATH", path);
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
         string Connect()

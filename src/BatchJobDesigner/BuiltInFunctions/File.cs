@@ -20,8 +20,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 
         public override object ExecuteCode()
         {
-            // Throws FileNotFoundException when the file does not exist.
-            return file.Length;
+            // Throws FileNotFoundException when the file does not exist; an integer, as the
+            // skeleton says.
+            return Convert.ToInt32(file.Length);
         }
 
     }

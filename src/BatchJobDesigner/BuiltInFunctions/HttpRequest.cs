@@ -68,6 +68,8 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
       {
         var.CurrentValue = statusCode;
       }
+      // Frees the connection for the next request to the same host.
+      response.Close();
 
       return dataReceived;
     }

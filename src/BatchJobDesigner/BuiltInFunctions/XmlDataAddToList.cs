@@ -27,7 +27,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             if (doc["datafile"][var] != null)
             {
                 // The existing text is kept and the new value is added after it, so repeated calls
-                // build up a list of text nodes.
+                // build up a list of text nodes; an empty comment keeps each apart from the text
+                // before it, as XmlDataAddList does.
+                doc["datafile"][var].AppendChild(doc.CreateComment(""));
                 doc["datafile"][var].AppendChild(doc.CreateTextNode(val));
             }
             return null;
