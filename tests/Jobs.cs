@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using Pelrivex.BatchJobDesigner;
 using Xunit;
@@ -45,12 +46,28 @@ namespace Tests
         /// <summary>
         /// Writes a job file of the program's variables and main part; returns its path.
         /// </summary>
-        public static string Write(string main, string variables = "")
+        public static string Write(string main, string variables = "", string path = null)
         {
-            string path = Path.Combine(Path.GetTempPath(), "job_" + Guid.NewGuid().ToString("N") + ".xml");
+            path = path ?? Path.Combine(Path.GetTempPath(), "job_" + Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><program><variables>" + variables
                 + "</variables><main>" + main + "</main></program>");
             return path;
+        }
+
+        /// <summary>
+        /// Runs the job as a user does, in a process of its own: the program under the job's name,
+        /// beside it (for what needs the program's own entry assembly, such as LOG_CREATE).
+        /// </summary>
+        public static string RunProgram(string main, string variables = "")
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(dir, "BatchJob.exe"), Path.Combine(dir, "TestJob.exe"), true);
+            Write(main, variables, Path.Combine(dir, "TestJob.xml"));
+            Process program = Process.Start(new ProcessStartInfo("mono", "TestJob.exe")
+                { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+            string output = program.StandardOutput.ReadToEnd();
+            program.WaitForExit();
+            return output;
         }
 
         /// <summary>

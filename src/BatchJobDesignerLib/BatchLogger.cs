@@ -90,10 +90,10 @@ namespace Pelrivex.BatchJobDesignerLib
             //*Translation of computer name to ip address*//
             ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList[0];  
 
-            // The current local time is put into the file name with colons and spaces turned into
-            // dashes, because a colon is not allowed in a Windows file name. Other separators from
-            // the culture's date format, such as a slash, stay unchanged.
-            logpath = path + logName + "_" + System.DateTime.Now.ToString().Replace(':', '-').Replace(' ', '-') + ".log";
+            // The current local time is put into the file name with colons, spaces and slashes
+            // turned into dashes, because a colon is not allowed in a Windows file name and a
+            // slash (in some cultures' dates) would name a folder.
+            logpath = path + logName + "_" + System.DateTime.Now.ToString().Replace(':', '-').Replace(' ', '-').Replace('/', '-') + ".log";
             // With append false, an existing file of the same name is overwritten. AutoFlush makes
             // each line reach disk at once, so the log survives a crash.
             streamWriter = new StreamWriter(Logpath,append);
@@ -156,8 +156,7 @@ namespace Pelrivex.BatchJobDesignerLib
                         messageLog = messageLog.Remove(messageLog.Length - (word.Length + 1), (word.Length + 1));
 
                         // A word longer than a whole line is broken character by character across
-                        // lines. The character that hits the limit is dropped when the line is
-                        // flushed, so about one character is lost at each break.
+                        // lines. The character that hits the limit starts the next line.
                         if (word.Length > 82)
                         {
                             foreach (char c in word.ToCharArray())
@@ -169,7 +168,7 @@ namespace Pelrivex.BatchJobDesignerLib
                                 else
                                 {
                                     streamWriter.WriteLine(messageLog);
-                                    messageLog = emptyString;
+                                    messageLog = emptyString + c;
                                 }
                             }
                             messageLog += " ";
@@ -249,7 +248,7 @@ namespace Pelrivex.BatchJobDesignerLib
                                 }
                                 else {
                                     streamWriter.WriteLine(messageLog);
-                                    messageLog = emptyString;
+                                    messageLog = emptyString + c;
                                 }
                             }
                             messageLog += " ";
@@ -445,7 +444,7 @@ namespace Pelrivex.BatchJobDesignerLib
                             else
                             {
                                 Console.WriteLine(messageLog);
-                                messageLog = emptyString;
+                                messageLog = emptyString + c;
                             }
                         }
                         messageLog += " ";
@@ -492,7 +491,7 @@ namespace Pelrivex.BatchJobDesignerLib
                             }
                             else {
                                 Console.WriteLine(messageLog);
-                                messageLog = emptyString;
+                                messageLog = emptyString + c;
                             }
                         }
                         messageLog += " ";
@@ -545,7 +544,7 @@ namespace Pelrivex.BatchJobDesignerLib
                             else
                             {
                                 Console.WriteLine(messageLog);
-                                messageLog = emptyString;
+                                messageLog = emptyString + c;
                             }
                         }
                         messageLog += " ";

@@ -110,8 +110,8 @@ namespace Pelrivex.BatchJobDesignerLib
                 }
             }
 
-            // If no recipient qualified, the To list is empty and Send throws.
-            if (smtpClient != null)
+            // Nothing is sent when no recipient qualified.
+            if (smtpClient != null && mail.To.Count > 0)
             {
                 // Send mail
                 smtpClient.Send(mail);
