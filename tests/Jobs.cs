@@ -17,24 +17,13 @@ namespace Tests
         public static string Run(string path)
         {
             BatchDesigner designer = BatchDesigner.Instance;
-            return Capture(() =>
-            {
-                designer.Load(path);
-                designer.Execute();
-            });
-        }
-
-        /// <summary>
-        /// What the action prints.
-        /// </summary>
-        public static string Capture(Action action)
-        {
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(output);
             try
             {
-                action();
+                designer.Load(path);
+                designer.Execute();
             }
             finally
             {

@@ -53,6 +53,15 @@ namespace Pelrivex.BatchJobDesignerLib
             }
             return ReverseString(ret);
         }
+        /// <summary>
+        /// Whether the reader has nothing more to read: a ReverseReader is at its end at the start
+        /// of its file, since StreamReader.EndOfStream cannot be overridden.
+        /// </summary>
+        public static bool HasReachedEnd(StreamReader reader)
+        {
+            return reader is ReverseReader ? reader.BaseStream.Position == 0 : reader.EndOfStream;
+        }
+
         static string ReverseString(string s)
         {
             char[] arr = s.ToCharArray();

@@ -11,10 +11,7 @@ namespace Oracle.DataAccess.Client
 {
     public enum OracleDbType
     {
-        Varchar2,
-        Int32,
-        Double,
-        Date
+        Varchar2
     }
 
     public class OracleConnection
@@ -122,7 +119,6 @@ namespace Oracle.DataAccess.Client
     public class OracleParameter
     {
         internal readonly SqliteParameter Sqlite;
-        private OracleDbType oracleDbType;
 
         internal OracleParameter(SqliteParameter sqlite)
         {
@@ -135,17 +131,7 @@ namespace Oracle.DataAccess.Client
             set { Sqlite.ParameterName = value; }
         }
 
-        public OracleDbType OracleDbType
-        {
-            get { return oracleDbType; }
-            set
-            {
-                oracleDbType = value;
-                Sqlite.DbType = value == OracleDbType.Int32 ? DbType.Int32
-                    : value == OracleDbType.Double ? DbType.Double
-                    : value == OracleDbType.Date ? DbType.DateTime : DbType.String;
-            }
-        }
+        public OracleDbType OracleDbType { get; set; }
 
         public ParameterDirection Direction
         {

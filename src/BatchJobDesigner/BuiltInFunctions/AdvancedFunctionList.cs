@@ -32,9 +32,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         public override object ExecuteCode()
         {
             StreamReader reader = FirstArg;
-            // Waits while the reader is at its end (a ReverseReader's is the start of its file),
-            // checking every 100 ms with no limit, so a file that never grows blocks the job.
-            while (reader is Pelrivex.BatchJobDesignerLib.ReverseReader ? reader.BaseStream.Position == 0 : reader.EndOfStream)
+            // Waits while the reader is at its end, checking every 100 ms with no limit, so a file
+            // that never grows blocks the job.
+            while (Pelrivex.BatchJobDesignerLib.ReverseReader.HasReachedEnd(reader))
             {
                 System.Threading.Thread.Sleep(100);
             }

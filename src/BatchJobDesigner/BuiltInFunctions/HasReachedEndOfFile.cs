@@ -10,10 +10,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     {
         public override object ExecuteCode()
         {
-            // A ReverseReader reads towards the start of its file.
-            if (FirstArg is Pelrivex.BatchJobDesignerLib.ReverseReader)
-                return FirstArg.BaseStream.Position == 0;
-            return FirstArg.EndOfStream;
+            return Pelrivex.BatchJobDesignerLib.ReverseReader.HasReachedEnd(FirstArg);
         }
     }
 }
