@@ -44,11 +44,16 @@ namespace Tests
         public void ATextFileIsReadTopToBottomAndBottomToTop()
         {
             File.WriteAllText(Path.Combine(dir, "lines.txt"), "first\nsecond\nthird");
+            File.WriteAllText(Path.Combine(dir, "crlf.txt"), "caf\u00e9\r\n\u00fcber\r\n");
             string read = "<WHILE_LOOP><HAS_REACHED_END_OF_FILE><_reader/></HAS_REACHED_END_OF_FILE><do><PRINT><FILE_READ_NEXT_LINE><_reader/></FILE_READ_NEXT_LINE></PRINT></do></WHILE_LOOP>";
-            string output = Jobs.RunMain("<SET_VARIABLE><_reader/><FILE_OPEN>" + In("lines.txt") + "<preset psnum=\"0\"/></FILE_OPEN></SET_VARIABLE>" + read
-                + "<SET_VARIABLE><_reader/><FILE_OPEN>" + In("lines.txt") + "<preset psnum=\"1\"/></FILE_OPEN></SET_VARIABLE>" + read,
-                "<file_reader><_reader/></file_reader>");
-            Assert.Equal("first\nsecond\nthird\nthird\nsecond\nfirst\n", output);
+            string main = "";
+            foreach (string file in new[] { "lines.txt", "crlf.txt" })
+            {
+                main += "<SET_VARIABLE><_reader/><FILE_OPEN>" + In(file) + "<preset psnum=\"0\"/></FILE_OPEN></SET_VARIABLE>" + read
+                    + "<SET_VARIABLE><_reader/><FILE_OPEN>" + In(file) + "<preset psnum=\"1\"/></FILE_OPEN></SET_VARIABLE>" + read;
+            }
+            string output = Jobs.RunMain(main, "<file_reader><_reader/></file_reader>");
+            Assert.Equal("first\nsecond\nthird\nthird\nsecond\nfirst\ncaf\u00e9\n\u00fcber\n\u00fcber\ncaf\u00e9\n", output);
         }
 
         [Fact]

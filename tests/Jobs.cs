@@ -29,7 +29,7 @@ namespace Tests
             {
                 Console.SetOut(console);
             }
-            return output.ToString().Replace("\r", "");
+            return output.ToString().Replace(Environment.NewLine, "\n");
         }
 
         /// <summary>

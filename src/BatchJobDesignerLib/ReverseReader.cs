@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 
 namespace Pelrivex.BatchJobDesignerLib
@@ -21,18 +22,27 @@ namespace Pelrivex.BatchJobDesignerLib
         void init()
         {
             // Only the underlying stream is moved, so the reader's own Read methods do not follow
-            // this position.
-            this.BaseStream.Seek(0, SeekOrigin.End);
+            // this position. A final line break ends the last line and starts no empty one.
+            Stream s = this.BaseStream;
+            s.Seek(0, SeekOrigin.End);
+            if (s.Position != 0)
+            {
+                s.Position--;
+                if (s.ReadByte() == '\n')
+                {
+                    s.Position--;
+                }
+            }
         }
 
         /// <summary>
-        /// Returns null at the start of the file; each byte becomes a char, so multi-byte text is
-        /// garbled and a trailing newline yields an empty first line.
+        /// Returns null at the start of the file; the line is decoded with the reader's encoding,
+        /// without its line break.
         /// </summary>
         public override string ReadLine()
         {
             Stream s = this.BaseStream;
-            string ret = "";
+            List<byte> ret = new List<byte>();
             if (s.Position == 0)
             {
                 return null;
@@ -48,10 +58,11 @@ namespace Pelrivex.BatchJobDesignerLib
                 {
                     break;
                 }
-                // A '\r' before '\n' stays at the end of the returned line.
-                ret += (char)c;
+                ret.Add((byte)c);
             }
-            return ReverseString(ret);
+            ret.Reverse();
+            string line = this.CurrentEncoding.GetString(ret.ToArray());
+            return line.EndsWith("\r") ? line.Substring(0, line.Length - 1) : line;
         }
         /// <summary>
         /// Whether the reader has nothing more to read: a ReverseReader is at its end at the start
@@ -60,13 +71,6 @@ namespace Pelrivex.BatchJobDesignerLib
         public static bool HasReachedEnd(StreamReader reader)
         {
             return reader is ReverseReader ? reader.BaseStream.Position == 0 : reader.EndOfStream;
-        }
-
-        static string ReverseString(string s)
-        {
-            char[] arr = s.ToCharArray();
-            System.Array.Reverse(arr);
-            return new string(arr);
         }
     }
 }
