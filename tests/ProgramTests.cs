@@ -31,5 +31,19 @@ namespace Tests
             File.Delete(other);
             Assert.Equal("from the other job\nback\n", output);
         }
+
+        [Fact]
+        public void AnExternalJobThatFailsOrIsMissingLeavesNothingBehind()
+        {
+            string other = Jobs.Write("<SET_VARIABLE><_count/><INTEGER_ADDITION><_count/>1</INTEGER_ADDITION></SET_VARIABLE>"
+                + "<PRINT><CONVERT_INTEGER_TO_STRING><_count/>\"\"</CONVERT_INTEGER_TO_STRING></PRINT><FAIL_SEGMENT>\"stop\"</FAIL_SEGMENT>",
+                "<integer><_count>0</_count></integer>");
+            string output = Jobs.RunMain("<CREATE_STRING_LIST_VARIABLE><_paths/><new_string>\"" + other + "\"<!---->\"" + other
+                + "\"<!---->\"" + other + ".missing\"<!---->\"" + other + "\"</new_string></CREATE_STRING_LIST_VARIABLE>"
+                + "<FOREACH_STRING_LIST><_path/><_paths/><do><PROGRAM_SEGMENT>\"run\"<do><EXTERNAL_PROGRAM><_path/><do/></EXTERNAL_PROGRAM></do><on_fail/></PROGRAM_SEGMENT></do></FOREACH_STRING_LIST>",
+                "<string><_path/></string><string_list><_paths/></string_list>");
+            File.Delete(other);
+            Assert.Equal("1\n1\n1\n", output);
+        }
     }
 }

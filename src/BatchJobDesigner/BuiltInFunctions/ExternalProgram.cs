@@ -31,23 +31,30 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             {
                 // Existing variables are write protected while the loaded program runs.
                 Enviroment.WriteProtectCurrentVariables = true;
-                // Handlers are attached only around OverLoad, so only the statements and variables
-                // from this load are captured.
+                // Handlers are attached only around OverLoad, however it ends, so only the
+                // statements and variables from this load are captured.
                 Enviroment.VariableCreated += Enviroment_VariableCreated;
                 Enviroment.Added += Enviroment_Added;
-                Enviroment.OverLoad(this.program);
-                Enviroment.VariableCreated -= Enviroment_VariableCreated;
-                Enviroment.Added -= Enviroment_Added;
+                try
+                {
+                    Enviroment.OverLoad(this.program);
+                }
+                finally
+                {
+                    Enviroment.VariableCreated -= Enviroment_VariableCreated;
+                    Enviroment.Added -= Enviroment_Added;
+                }
                 // Statements run in the order Enviroment_Added placed them.
                 foreach (IReturnable ret in this.Args[1].ReturnableList)
                 {
                     ((Executable)ret).Execute();
                 }
-                // Clear our variables again
-                while (vars.Count != 0) Enviroment.RemoveVariable(vars.Pop());
             }
             finally
             {
+                // However the run ends, our variables are cleared and the write protection lifted.
+                while (vars.Count != 0) Enviroment.RemoveVariable(vars.Pop());
+                Enviroment.WriteProtectCurrentVariables = false;
                 // Runs even on failure, disposing and removing every captured statement so the
                 // next run starts empty.
                 while (Args[1].First != null)
@@ -56,7 +63,6 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                     Args[1].Remove(Args[1].First);
                 }
             }
-            Enviroment.WriteProtectCurrentVariables = false;
             return null;
         }
 
