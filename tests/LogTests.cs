@@ -25,8 +25,10 @@ namespace Tests
         public void ALogKeepsEveryCharacterOfALongWord()
         {
             string word = new string('x', 70) + new string('y', 70) + "END";
-            Jobs.RunProgram(Log(dir, "<LOG_MSG><_log/>\"" + word + "\"</LOG_MSG>"), Variables);
-            string log = File.ReadAllText(Directory.GetFiles(dir, "nightly_*.log")[0]);
+            string output = Jobs.RunProgram(Log(dir, "<LOG_MSG><_log/>\"" + word + "\"</LOG_MSG>"), Variables);
+            string file = Directory.GetFiles(dir, "nightly_*.log")[0];
+            Assert.Contains("logpath er: " + dir + "\\" + Path.GetFileName(file) + "\n", output);
+            string log = File.ReadAllText(file);
             Assert.Contains(word, Regex.Replace(log, @"\s", ""));
             Assert.Contains("nightly have successful completed", log);
         }

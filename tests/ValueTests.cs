@@ -21,5 +21,15 @@ namespace Tests
                 + "<PRINT><CONVERT_DATE_TO_STRING><SET_DATE_MONTHS>7<!---->05-03-2024</SET_DATE_MONTHS>\"dd-MM-yyyy\"</CONVERT_DATE_TO_STRING></PRINT>");
             Assert.Equal("False\n42\nmixed\n05-07-2024\n", output);
         }
+
+        [Fact]
+        public void StringsAreJoinedReplacedAndMatched()
+        {
+            string output = Jobs.RunMain("<PRINT><CONCATENATE_THREE>\"a\"<!---->\"b\"<!---->\"c\"</CONCATENATE_THREE></PRINT>"
+                + "<PRINT><STRING_REPLACE>\"one-two-three\"<!---->\"-\"<!---->\"+\"</STRING_REPLACE></PRINT>"
+                + "<PRINT><GET_REGEX_MATCH>\"order 12 and 345\"<!---->\"[0-9]+\"</GET_REGEX_MATCH></PRINT>"
+                + "<PRINT><CONVERT_BOOLEAN_TO_STRING><HAS_REGEX_MATCH>\"no digits\"<!---->\"[0-9]\"</HAS_REGEX_MATCH></CONVERT_BOOLEAN_TO_STRING></PRINT>");
+            Assert.Equal("abc\none+two+three\n12\nFalse\n", output);
+        }
     }
 }

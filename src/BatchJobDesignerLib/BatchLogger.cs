@@ -101,7 +101,7 @@ namespace Pelrivex.BatchJobDesignerLib
             Console.WriteLine(logPath);
             Console.WriteLine(logName + '.');
             Console.WriteLine(DateTime.Now.ToString());
-            Console.WriteLine("logpath er: " + path + logName + System.DateTime.Now.ToString().Replace(':', '-').Replace(' ', '-') + ".log");
+            Console.WriteLine("logpath er: " + logpath);
         }
 
         /// <summary>
