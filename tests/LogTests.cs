@@ -36,15 +36,15 @@ namespace Tests
         [Fact]
         public void LogCleanupRemovesOnlyTheProgramsOldLogs()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(dir, "nightly.1")).FullName;
-            foreach (string name in new[] { "nightly_old.log", "nightly_recent.log", "other_old.log" })
-                File.WriteAllText(Path.Combine(folder, name), "");
-            File.SetLastAccessTime(Path.Combine(folder, "nightly_old.log"), DateTime.Now.AddMonths(-2));
-            File.SetLastAccessTime(Path.Combine(folder, "other_old.log"), DateTime.Now.AddMonths(-2));
-            Jobs.RunProgram(Log(dir + "\\nightly.1", "<LOG_CLEANUP><_log/></LOG_CLEANUP>"), Variables);
-            Assert.False(File.Exists(Path.Combine(folder, "nightly_old.log")));
-            Assert.True(File.Exists(Path.Combine(folder, "nightly_recent.log")));
-            Assert.True(File.Exists(Path.Combine(folder, "other_old.log")));
+            foreach (string name in new[] { "nightly_old.log", "nightly_recent.log", "other_old.log", "nightlyweekly_old.log" })
+                File.WriteAllText(Path.Combine(dir, name), "");
+            foreach (string name in new[] { "nightly_old.log", "other_old.log", "nightlyweekly_old.log" })
+                File.SetLastAccessTime(Path.Combine(dir, name), DateTime.Now.AddMonths(-2));
+            Jobs.RunProgram(Log(dir, "<LOG_CLEANUP><_log/></LOG_CLEANUP>"), Variables);
+            Assert.False(File.Exists(Path.Combine(dir, "nightly_old.log")));
+            Assert.True(File.Exists(Path.Combine(dir, "nightly_recent.log")));
+            Assert.True(File.Exists(Path.Combine(dir, "other_old.log")));
+            Assert.True(File.Exists(Path.Combine(dir, "nightlyweekly_old.log")));
         }
 
         [Fact]

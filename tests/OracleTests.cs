@@ -59,7 +59,8 @@ namespace Tests
             string[] output = Jobs.RunMain(Loader(), "<string_list><_logs/></string_list>").Split('\n');
             Assert.Equal("0", output[0]);
             Assert.StartsWith(dir + "\\load_", output[1]);
-            Assert.Contains("userid=scott/tiger@orcl,", File.ReadAllText(output[1]));
+            Assert.Contains("userid=scott@orcl,", File.ReadAllText(output[1]));
+            Assert.DoesNotContain("tiger", File.ReadAllText(output[1]));
         }
 
         [Fact]

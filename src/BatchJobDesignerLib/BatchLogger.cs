@@ -300,8 +300,8 @@ namespace Pelrivex.BatchJobDesignerLib
         /// </summary>
         public void removeOneOldMonthLog()
         {
-            // Works on the directory of the current log file. Deletes every file there whose name
-            // contains the program name and was last accessed more than one month ago.
+            // Works on the directory of the current log file. Deletes every log of this program
+            // there that was last accessed more than one month ago.
             string path = System.IO.Path.GetDirectoryName(logpath);
 
             DirectoryInfo d = new DirectoryInfo(path);
@@ -309,13 +309,9 @@ namespace Pelrivex.BatchJobDesignerLib
             foreach (FileInfo f in infos)
             {
                 string fileName = f.Name;
-                // Takes the second backslash-separated part of the log directory, so it depends on
-                // the directory depth. A path with no backslash makes the index throw.
-                string pathLogName = this.path.Split('\\')[1];
-                string programName = pathLogName.Split('.')[0];
-                // This is a substring match, so logs of other programs whose names contain this
-                // name are deleted too.
-                if (fileName.Contains(programName))
+                // The program's logs are the files this logger names: <log name>_<time>.log.
+                string programName = this.logName + "_";
+                if (fileName.StartsWith(programName))
                 {
                     if (f.LastAccessTime < DateTime.Now.AddMonths(-1))
                     {
@@ -415,7 +411,15 @@ namespace Pelrivex.BatchJobDesignerLib
             mail.Attachments.Add(new System.Net.Mail.Attachment(logFile.FullName));
 
             System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient("mail.company.example");
-            smtp.Send(mail);
+            try
+            {
+                smtp.Send(mail);
+            }
+            finally
+            {
+                mail.Dispose();
+                smtp.Dispose();
+            }
         }
 
         /// <summary>

@@ -110,11 +110,19 @@ namespace Pelrivex.BatchJobDesignerLib
                 }
             }
 
-            // Nothing is sent when no recipient qualified.
-            if (smtpClient != null && mail.To.Count > 0)
+            // Nothing is sent when no recipient qualified. The attached files are released
+            // either way.
+            try
             {
-                // Send mail
-                smtpClient.Send(mail);
+                if (smtpClient != null && mail.To.Count > 0)
+                {
+                    // Send mail
+                    smtpClient.Send(mail);
+                }
+            }
+            finally
+            {
+                mail.Dispose();
             }
         }
 

@@ -9,8 +9,7 @@ namespace Pelrivex.BatchJobDesignerLib
 {
     /// <summary>
     /// Samples system-wide CPU, free memory and paging-file counters. If any counter cannot be
-    /// created, only a console message is written and the remaining fields stay null, so the
-    /// getters then throw.
+    /// created, a console message is written and the construction fails with the cause.
     /// </summary>
     public class PerformanceMeasurement
     {
@@ -31,6 +30,7 @@ namespace Pelrivex.BatchJobDesignerLib
             catch
             {
                 Console.WriteLine(String.Format("Unable to access computer '{0}'\r\nPlease check spelling and verify this computer is connected to the network", Environment.MachineName));
+                throw;
             }
         }
 
@@ -89,40 +89,43 @@ namespace Pelrivex.BatchJobDesignerLib
 
         /// <summary>
         /// Loops forever about every 10 ms plus the sampling time, so it must run on its own
-        /// thread. The lists grow without bound and are not synchronized with readers on other
-        /// threads.
+        /// thread. The lists grow without bound; each sample is added under the lock that the
+        /// getters take to hand readers a copy.
         /// </summary>
         public void PerformanceMeasuremnt()
         {
             this.batchLogger.logMessage("Starting the performance measuremnt");
             while (true)
             {
-                this.cpuUsageList.Add(performanceMeasurement.getCpuUsage());
-                this.ramUsageList.Add(performanceMeasurement.getRamUsage());
-                this.pagingUsageList.Add(performanceMeasurement.getPagingUsage());
-                this.numberOffProcessList.Add(Process.GetProcesses().Count<Process>()); //Antal processer der kører pt
+                lock (this)
+                {
+                    this.cpuUsageList.Add(performanceMeasurement.getCpuUsage());
+                    this.ramUsageList.Add(performanceMeasurement.getRamUsage());
+                    this.pagingUsageList.Add(performanceMeasurement.getPagingUsage());
+                    this.numberOffProcessList.Add(Process.GetProcesses().Count<Process>()); //Antal processer der kører pt
+                }
                 Thread.Sleep(this.measurementTime); // i ms - ventetiden udover målingen!
             }
         }
 
         public List<float> CpuUsageList
         {
-            get { return cpuUsageList; }
+            get { lock (this) return new List<float>(cpuUsageList); }
         }
 
         public List<float> RamUsageList
         {
-            get { return ramUsageList; }
+            get { lock (this) return new List<float>(ramUsageList); }
         }
 
         public List<float> PagingUsageList
         {
-            get { return pagingUsageList; }
+            get { lock (this) return new List<float>(pagingUsageList); }
         }
 
         public List<int> NumberOffProcessList
         {
-            get { return numberOffProcessList; }
+            get { lock (this) return new List<int>(numberOffProcessList); }
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Microsoft.Office.Interop.Word
     public enum WdSaveFormat
     {
         wdFormatDocument,
+        wdFormatXMLDocument,
         wdFormatRTF,
         wdFormatText,
         wdFormatHTML

@@ -83,16 +83,21 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             // Found through PATH; a missing program throws the Win32Exception handled below.
             oracleSQLLoader.StartInfo.FileName = "sqlldr";
             oracleSQLLoader.StartInfo.Arguments =
-                    "userid=" + user + "/" + pass + "@" + server +
+                    "userid=" + user + "@" + server +
                     ", control='" + ctl + "'" +
                         ", log='" + log + "'" +
                         ", data='" + data + "'" +
                         ", bad='" + bad + "'" +
                         ", discard='" + disc + "'";
             oracleSQLLoader.StartInfo.UseShellExecute = false;
+            // sqlldr asks for the password that userid leaves out: it goes on standard input, not
+            // on the command line where other users can read it.
+            oracleSQLLoader.StartInfo.RedirectStandardInput = true;
             try
             {
                 oracleSQLLoader.Start();
+                oracleSQLLoader.StandardInput.WriteLine(pass);
+                oracleSQLLoader.StandardInput.Close();
                 oracleSQLLoader.WaitForExit();
             }catch (System.ComponentModel.Win32Exception){
                 throw new Exception("The Program sqlldr was not found on the machine, either install oracle client with utility sqlldr or if it is installed add the path to it under windows environment variable, in the variable PATH");

@@ -170,15 +170,18 @@ namespace Pelrivex.BatchJobDesignerLib.OracleLib
         #region External process runners
 
         /// <summary>
-        /// Returns a configured but unstarted sqlldr process; the caller starts it and waits, and
-        /// sqlldr must be on the PATH.
+        /// Returns a configured but unstarted sqlldr process; the caller starts it, writes db_pass
+        /// as a line on its standard input (sqlldr asks for the password that userid leaves out,
+        /// so other users cannot read it in the process list) and waits. sqlldr must be on the
+        /// PATH.
         /// </summary>
         public static System.Diagnostics.Process loadDataFile(string db_user, string db_pass, string db_source, string ctl_path, string data_path, string log_path, string bad_path, string discard_path) 
         {
             Process process = new Process();
             process.StartInfo.FileName = "sqlldr";
-            process.StartInfo.Arguments = " userid=" + db_user + "/" + db_pass + "@" + db_source + ", control=\'" + ctl_path + "\', data=\'" + data_path + "\', log=\'" + log_path + "\', bad=\'" + bad_path + "\', discard=\'" + discard_path + "\'";
+            process.StartInfo.Arguments = " userid=" + db_user + "@" + db_source + ", control=\'" + ctl_path + "\', data=\'" + data_path + "\', log=\'" + log_path + "\', bad=\'" + bad_path + "\', discard=\'" + discard_path + "\'";
             process.StartInfo.UseShellExecute = false;
+            process.StartInfo.RedirectStandardInput = true;
             return process;
         }
 

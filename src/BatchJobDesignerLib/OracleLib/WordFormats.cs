@@ -15,7 +15,7 @@ namespace Pelrivex.BatchJobDesignerLib.OracleLib
             return new Dictionary<string, Microsoft.Office.Interop.Word.WdSaveFormat>(){
                 {"rtf" , Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatRTF},
                 {"doc" , Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument},
-                {"docx" , Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument},
+                {"docx" , Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatXMLDocument},
                 {"txt" , Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatText},
                 {"html" , Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatHTML}
             };
