@@ -105,6 +105,54 @@ namespace Tests
             designer.Lang.DefaultNamespace.AddFunction(greet);
 
             Assert.Equal("Hello World\n", Jobs.RunMain("<CUSTOM_FUNC_GREET>\"World\"<!---->\"Hello\"</CUSTOM_FUNC_GREET>"));
+
+            // A removed step is reported; a removed function stays removed when renamed.
+            int removed = 0;
+            greet.Removed += (s, e) => removed++;
+            greet.Remove(greet.AllReturnableList.Single());
+            Assert.Equal(1, removed);
+            designer.Lang.DefaultNamespace.RemoveFunction(greet.CodeName);
+            greet.Name = "welcome";
+            Assert.Null(designer.Lang.DefaultNamespace.FindFunction(greet.CodeName));
+        }
+
+        [Fact]
+        public void EditsKeepTheProgramWhole()
+        {
+            string path = Jobs.Write("<PRINT disabled=\"\">\"hidden\"</PRINT>"
+                + "<SET_STRING_VARIABLE><_text/>false<new_string>\"a\"</new_string></SET_STRING_VARIABLE><PRINT><_text/></PRINT>",
+                "<string><_text>\"\"</_text><_word>\"b\"</_word><_other>\"c\"</_other></string>");
+            designer.Load(path);
+            File.Delete(path);
+
+            // A copy of a disabled step stays disabled, a copied null constant keeps its type.
+            designer.AddLast((IReturnable)((Function)designer.AllReturnableList.First()).Clone());
+            Assert.Equal(typeof(long), ((IReturnable)new Pelrivex.BatchJobDesigner.ConstantTypes.ObjectConstant(typeof(long)).Clone()).ReturnType);
+            // A value put in between leaves again with its variable.
+            Function set = (Function)designer.AllReturnableList.ElementAt(1);
+            set.Args[2].AddAfter(set.Args[2].First, new Variable(designer.FindVariable("word")));
+            designer.RemoveVariable(designer.FindVariable("word"));
+            // A value that replaces another is added once.
+            int added = 0;
+            set.Args[1].Added += (s, e) => added++;
+            set.Args[1].AddLast(Constant.Create(false));
+            Assert.Equal(1, added);
+            // A name that another variable has is refused, and the variable keeps its own.
+            Assert.ThrowsAny<ArgumentException>(() => designer.FindVariable("other").Name = "text");
+            Assert.Equal("other", designer.FindVariable("other").Name);
+
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                designer.Execute();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Equal("a\n", output.ToString().Replace("\r", ""));
         }
     }
 }

@@ -238,10 +238,12 @@ namespace Pelrivex.BatchJobDesigner
 
         public object Clone()
         {
-            // Goes through Create, so the clone follows the runtime value. An ObjectConstant's
-            // value is a Type, so its clone is a TypeConstant. The clone starts enabled, with no
-            // BelongTo and no handlers.
-            return Create(GetValue());
+            // Goes through Create, so the clone follows the runtime value; an ObjectConstant's
+            // value is a Type, so it is cloned as an ObjectConstant of that type. The clone keeps
+            // the enabled state, with no BelongTo and no handlers.
+            Constant clone = this is ConstantTypes.ObjectConstant ? new ConstantTypes.ObjectConstant((Type)GetValue()) : Create(GetValue());
+            clone.Enabled = Enabled;
+            return clone;
         }
 
         #endregion

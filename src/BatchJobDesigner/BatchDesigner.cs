@@ -293,10 +293,13 @@ namespace Pelrivex.BatchJobDesigner
         }
         internal void ChangedVariable(DeclaredVariable variable, string oldName)
         {
-            // Remove and then Add, rather than indexer assignment, so that Add throws if the new
-            // name is already taken.
-            variables.Remove(oldName);
-            variables.Add(variable.Name, variable);
+            // Add and then Remove, rather than indexer assignment, so that Add throws if the new
+            // name is already taken, while the variable is still kept under its old name.
+            if (variable.Name != oldName)
+            {
+                variables.Add(variable.Name, variable);
+                variables.Remove(oldName);
+            }
             this.ChangedVariable(variable);
         }
 
@@ -493,8 +496,7 @@ namespace Pelrivex.BatchJobDesigner
             InitializeVariables();
             DebugModeOn = tempDebug;
 
-            // Disabled actions run too, because this loop walks the raw list rather than
-            // ReturnableList.
+            // The raw list is walked; a disabled function returns at once from its Execute.
             for (var a = actions.First; a != null; a = a.Next)
             {
                 ((Executable)a.Value).Execute();

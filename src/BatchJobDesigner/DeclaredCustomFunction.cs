@@ -375,7 +375,10 @@ namespace Pelrivex.BatchJobDesigner
         {
              
             this.Value.Remove(removed);
-
+            if (this.Removed != null)
+            {
+                this.Removed(this, new IReturnableRemovedEventArgs(removed));
+            }
         }
 
         public event IReturnableAddedEventHandler Added;
@@ -409,6 +412,10 @@ namespace Pelrivex.BatchJobDesigner
             if (var != null)
             {
                 this.variables.Remove(var.Name);
+                if (this.VariableRemoved != null)
+                {
+                    this.VariableRemoved(this, new DeclaredVariableEventArgs(var));
+                }
             }
         }
 

@@ -35,8 +35,16 @@ namespace Pelrivex.BatchJobDesigner
         string old = name;
         name = value;
         // Raised before Changed so the designer sees the old name; old is null when no name was
-        // set yet.
-        Enviroment.ChangedVariable(this,old);
+        // set yet. A name that another variable has is refused, and the old name kept.
+        try
+        {
+          Enviroment.ChangedVariable(this,old);
+        }
+        catch (ArgumentException)
+        {
+          name = old;
+          throw;
+        }
         if (Changed!=null)
         {
           Changed(this,new DeclaredVariableEventArgs(this));

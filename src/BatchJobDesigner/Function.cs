@@ -214,14 +214,14 @@ namespace Pelrivex.BatchJobDesigner
         }
 
         /// <summary>
-        /// A custom function gets no instance here, so LoadInfo on it throws
-        /// NullReferenceException.
+        /// A custom function is created by its declaration, found by name in the default
+        /// namespace.
         /// </summary>
         internal static Function Create(string funcName, FunctionSkeleton info)
         {
             Function func;
             if (info.IsCustomFunc)
-                func = null;
+                func = (Function)BatchDesigner.Instance.Lang.DefaultNamespace.FindFunction(funcName).GetProgram;
             else
                 func = Create((Type)(info.Tag));
             func.LoadInfo(info);
@@ -504,17 +504,19 @@ namespace Pelrivex.BatchJobDesigner
 
         /// <summary>
         /// Starts from a fresh instance of the same function and deep clones each argument's
-        /// returnables into it, stopping at the shorter argument list.
+        /// returnables into it, disabled ones too, stopping at the shorter argument list. The
+        /// clone is enabled or disabled as this function is.
         /// </summary>
         public virtual object Clone()
         {
             Function newFunc = (Function)BatchDesigner.Instance.Lang.DefaultNamespace.FindFunction(Info.FunctionName).GetProgram;
             newFunc.AutoLogged = AutoLogged;
+            newFunc.Enabled = Enabled;
             for (int i = 0; i < newFunc.args.Length; i++)
             {
                 if (args.Length == i)
                     break;
-                foreach (IReturnable r in args[i].ReturnableList)
+                foreach (IReturnable r in args[i].AllReturnableList)
                 {
                     newFunc.args[i].AddLast((IReturnable)r.Clone());
                 }

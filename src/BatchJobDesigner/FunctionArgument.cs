@@ -175,8 +175,8 @@ namespace Pelrivex.BatchJobDesigner
 
         private void Add(IReturnable insertedVal,bool FirstOrLast)
         {
-            // In single-value mode, adding to a non-empty argument goes through Replace. The Added
-            // event still fires once more at the end.
+            // In single-value mode, adding to a non-empty argument goes through Replace, whose
+            // AddFirst sets the owner and raises Added.
             if (HasManyValues || Value.Count == 0)
             {
                 if (FirstOrLast)
@@ -195,7 +195,10 @@ namespace Pelrivex.BatchJobDesigner
                 }
             }
             else
+            {
                 Replace(Value.First.Value, insertedVal);
+                return;
+            }
 
             insertedVal.BelongTo = this;
 
@@ -209,9 +212,7 @@ namespace Pelrivex.BatchJobDesigner
 
         private void FunctionArgument_EnabledChanged(object sender, EventArgs e)
         {
-            // This raises MissingData without a null check, so a handler must be attached before a
-            // nested function is disabled.
-            if(!((Function)sender).Enabled)
+            if(!((Function)sender).Enabled && MissingDataEvent != null)
                 MissingDataEvent(this, new EventArgs());
         }
 
@@ -220,7 +221,7 @@ namespace Pelrivex.BatchJobDesigner
             Remove((IReturnable)sender);
             // Only a single-value argument becomes missing when its only value goes away. A
             // multi-line argument just gets shorter.
-            if (!HasManyValues) MissingDataEvent(this, new EventArgs());
+            if (!HasManyValues && MissingDataEvent != null) MissingDataEvent(this, new EventArgs());
         }
 
         public void AddFirst(IReturnable val){
@@ -238,6 +239,12 @@ namespace Pelrivex.BatchJobDesigner
             if (!HasManyValues) return;
             
             Value.AddAfter(reference, insertedVal);
+            if (insertedVal is Variable) ((Variable)insertedVal).Deleted += new EventHandler(Declaration_Deleted);
+            if (insertedVal is Function)
+            {
+                ((Function)insertedVal).EnabledChanged += FunctionArgument_EnabledChanged;
+                ((Function)insertedVal).ArgumentsChanged += FunctionArgument_ArgumentsChanged;
+            }
             insertedVal.BelongTo = this;
             if (addedAfterEvent!=null) addedAfterEvent(this, new IReturnableAddedAfterEventArgs( reference,insertedVal));
         }
@@ -247,6 +254,12 @@ namespace Pelrivex.BatchJobDesigner
             if (!HasManyValues) return;
 
             Value.AddBefore(reference, insertedVal);
+            if (insertedVal is Variable) ((Variable)insertedVal).Deleted += new EventHandler(Declaration_Deleted);
+            if (insertedVal is Function)
+            {
+                ((Function)insertedVal).EnabledChanged += FunctionArgument_EnabledChanged;
+                ((Function)insertedVal).ArgumentsChanged += FunctionArgument_ArgumentsChanged;
+            }
 
             insertedVal.BelongTo = this;
             if (addedBeforeEvent != null) addedBeforeEvent(this, new IReturnableAddedBeforeEventArgs(reference, insertedVal));
@@ -387,12 +400,12 @@ namespace Pelrivex.BatchJobDesigner
         }
 
         /// <summary>
-        /// BelongTo is set again after binary deserialization. Only enabled values are covered, and
-        /// only while the skeleton is loaded.
+        /// BelongTo is set again after binary deserialization, for every value; the skeleton,
+        /// which is not serialized, is not needed for it.
         /// </summary>
         public void OnDeserialization(object sender)
         {
-            foreach (var r in ReturnableList )
+            foreach (var r in AllReturnableList )
             {
                 r.BelongTo = this;
             }

@@ -85,13 +85,17 @@ namespace Pelrivex.BatchJobDesigner
 
         /// <summary>
         /// Throws KeyNotFoundException for an unknown name. The extra void entry made for actions
-        /// stays in the index.
+        /// goes too, and the map no longer follows the function's renames.
         /// </summary>
         public void RemoveFunction(string name)
         {
             DeclaredCode func = functions[name];
             functions.Remove(name);
             returntypes[func.ReturnType].Remove(func);
+            if (func.IsAction)
+                GetReturnTypeSet(typeof(void)).Remove(func);
+            func.CodeNameChanged -= func_CodeNameChanged;
+            func.ReturnTypeChanged -= func_ReturnTypeChanged;
 
             if (FunctionRemoved != null)
                 FunctionRemoved(this, new FunctionEventArgs(func));
@@ -111,6 +115,9 @@ namespace Pelrivex.BatchJobDesigner
             returntypes[(Type)e.Old].Remove((DeclaredCode)sender);
             HashSet<DeclaredCode> returnable = GetReturnTypeSet((Type)e.New);
             returnable.Add((DeclaredCode)sender);
+            // An action stays where a statement is expected, whatever it returns.
+            if (((DeclaredCode)sender).IsAction)
+                GetReturnTypeSet(typeof(void)).Add((DeclaredCode)sender);
         }
         private HashSet<DeclaredCode> GetReturnTypeSet(Type New)
         {

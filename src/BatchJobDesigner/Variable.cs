@@ -211,8 +211,8 @@ namespace Pelrivex.BatchJobDesigner
         
         public object Clone()
         {            
-            // The clone shares the declaration and does not copy the enabled flag or the owner.
-            return new Variable(declaration);
+            // The clone shares the declaration and the enabled flag, not the owner.
+            return new Variable(declaration) { Enabled = enabled };
         }
 
         #region IVariable Members
@@ -225,7 +225,7 @@ namespace Pelrivex.BatchJobDesigner
 
        public void Dispose()
        {
-           
+           Declaration.Deleted -= Declaration_Deleted;
        }
 
         #endregion

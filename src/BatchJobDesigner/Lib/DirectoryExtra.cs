@@ -19,9 +19,9 @@ namespace Pelrivex.BatchJobDesigner.Lib
             }
             else
             {
-                // With an extension, only the parent folder is created.
+                // With an extension, only the parent folder is created; a bare file name has none.
                 string DirName = Path.GetDirectoryName(to);
-                if (!Directory.Exists(DirName))
+                if (DirName != "" && !Directory.Exists(DirName))
                 {
                     Directory.CreateDirectory(DirName);
                 }
