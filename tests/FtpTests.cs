@@ -49,16 +49,20 @@ namespace Tests
         [Fact]
         public void UploadListDownloadAndDisconnect()
         {
-            string local = Path.Combine(dir, "report.txt"), back = Path.Combine(dir, "back.txt");
+            string local = Path.Combine(dir, "report.txt"), back = Path.Combine(dir, "back.txt"), missing = Path.Combine(dir, "missing.txt");
             File.WriteAllText(local, "line one\nline two\n");
             string output = Jobs.RunMain(Connect("secret")
                 + "<FTP_UPLOAD><_ftp/>\"" + local + "\"<!---->\"report.txt\"</FTP_UPLOAD>"
                 + "<PRINT><CONVERT_BOOLEAN_TO_STRING><HAS_STRING_KEY>\"report.txt\"<FTP_DOWNLOAD_FILE_LIST><_ftp/>\"\"</FTP_DOWNLOAD_FILE_LIST></HAS_STRING_KEY></CONVERT_BOOLEAN_TO_STRING></PRINT>"
                 + "<FTP_DOWNLOAD><_ftp/>\"report.txt\"<!---->\"" + back + "\"<!---->true</FTP_DOWNLOAD>"
+                // A failed download leaves its target free.
+                + "<PROGRAM_SEGMENT>\"missing\"<do><FTP_DOWNLOAD><_ftp/>\"missing.txt\"<!---->\"" + missing + "\"<!---->true</FTP_DOWNLOAD></do><on_fail/></PROGRAM_SEGMENT>"
+                + "<FILE_WRITE>\"" + missing + "\"<!---->\"free\"</FILE_WRITE>"
                 + "<FTP_DISCONNECT><_ftp/></FTP_DISCONNECT>",
                 "<ftpclient><_ftp/></ftpclient>");
             Assert.Contains("True", output);
             Assert.Equal("line one\nline two\n", File.ReadAllText(back));
+            Assert.Equal("free", File.ReadAllText(missing));
         }
 
         [Fact]

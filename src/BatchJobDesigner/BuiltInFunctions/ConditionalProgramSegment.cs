@@ -71,18 +71,22 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         }
         /// <summary>
         /// Locks on this so setting closingThread and recording an error from the worker cannot
-        /// interleave.
+        /// interleave. The worker is aborted after the lock is released: an abort waits for a
+        /// worker in its catch block, which may be waiting for this lock.
         /// </summary>
         private void OnTimeout(object state)
         {
+            bool abort = false;
             lock (this)
             {
                 if (!closingThread && !CheckConditions())
                 {
                     closingThread = true;
-                    Continue.Abort();
+                    abort = true;
                 }
             }
+            if (abort)
+                Continue.Abort();
         }
         private void ThreadedScript()
         {

@@ -67,7 +67,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 // Only the message is kept; the original exception and its stack are not attached.
                 throw new Exception("Program: " + file + ", failed to run with the following error: \"" + ex.Message + "\"");
             }
-            return proc.ExitCode;
+            int exitCode = proc.ExitCode;
+            proc.Close();
+            return exitCode;
         }
 
     }

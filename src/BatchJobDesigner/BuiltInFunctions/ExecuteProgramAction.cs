@@ -56,6 +56,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             p.Start();
             // The job does not continue until the process ends, and the exit code is ignored.
             p.WaitForExit();
+            p.Close();
             return null;
         }
     }

@@ -69,7 +69,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 throw new Exception("Program: " + file + ", failed to run with the following error: \"" + e.Message + "\"");
             }
 
-            return p.ExitCode;
+            int exitCode = p.ExitCode;
+            p.Close();
+            return exitCode;
         }
     }
 }

@@ -45,29 +45,35 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             logAutoEntry("From: " + sourceFile);
             logAutoEntry("To: " + TargetFile);
             BinaryWriter writer = new BinaryWriter(File.Open(TargetFile, fileMode));
-            for (int i = 0; i < 3; i++)
+            // The target file is closed however the download ends.
+            try
             {
-                // Each retry writes over the file from the start.
-                writer.Seek(0, SeekOrigin.Begin);
-                DateTime beforeDownload = System.DateTime.Now;
-                client.GetFile(3600, writer.BaseStream, sourceFile);
-                // A transfer that ran under 3599 seconds counts as finished; only one near the
-                // timeout is retried.
-                if (!((System.DateTime.Now - beforeDownload).TotalSeconds >= 3599.0))
+                for (int i = 0; i < 3; i++)
                 {
-                    break;
-                }
-                if (i == 2)
-                {
-                    throw new Exception("Ftp download timed out");
+                    // Each retry writes over the file from the start.
+                    writer.Seek(0, SeekOrigin.Begin);
+                    DateTime beforeDownload = System.DateTime.Now;
+                    client.GetFile(3600, writer.BaseStream, sourceFile);
+                    // A transfer that ran under 3599 seconds counts as finished; only one near the
+                    // timeout is retried.
+                    if (!((System.DateTime.Now - beforeDownload).TotalSeconds >= 3599.0))
+                    {
+                        break;
+                    }
+                    if (i == 2)
+                    {
+                        throw new Exception("Ftp download timed out");
+                    }
+
+                    logAutoEntry("Ftp download timed out, performing new attempt");
                 }
 
-                logAutoEntry("Ftp download timed out, performing new attempt");
+                logAutoEntry("Ftp - Download completed");
             }
-
-            logAutoEntry("Ftp - Download completed");
-
-            writer.Close();
+            finally
+            {
+                writer.Close();
+            }
 
             return null;
         }

@@ -183,9 +183,10 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         internal void DesignVariable(DeclaredVariable var)
         {
             var.Name = ((string)((Executable)Args[0].First).Execute());
-            // This sets the variable type to Type itself, not the type the second argument holds.
-            var.ReturnType = typeof(Type);
-            var.Value = Args[1].First;
+            // The type the second argument holds, whose default constant starts the variable, as
+            // in the overload above.
+            var.ReturnType = (Type)((Executable)Args[1].First).Execute();
+            var.Value = Constant.CreateDefaultConstant(var.ReturnType);
         }
 
         internal void DesignVariable()

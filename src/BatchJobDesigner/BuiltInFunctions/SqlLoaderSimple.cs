@@ -105,6 +105,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             // Kept in the field so LogAfterAction reports the raw code, before the adjustment
             // below.
             exitcode = oracleSQLLoader.ExitCode;
+            oracleSQLLoader.Close();
 
             if (logfiles != null)
             {

@@ -43,10 +43,16 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         }
         public override object ExecuteCode()
         {
-            // If ExtractAll throws, Dispose is skipped and the archive stays open.
+            // The archive is closed also when ExtractAll throws.
             ZipFile z= ZipFile.Read(ZipFolder);
-            z.ExtractAll(ToPath, OverwriteAction);
-            z.Dispose();
+            try
+            {
+                z.ExtractAll(ToPath, OverwriteAction);
+            }
+            finally
+            {
+                z.Dispose();
+            }
             return null;
         }
     }
