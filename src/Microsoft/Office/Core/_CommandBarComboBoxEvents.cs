@@ -9,7 +9,7 @@ namespace Microsoft.Office.Core
     /// Interface type 2 is dispatch-only, so Office calls Change by DispId 1 and that id must stay
     /// fixed.
     /// </summary>
-    [InterfaceType((short) 2), Guid("000C0312-0000-0000-C000-000000000046"), CompilerGenerated]
+    [InterfaceType((short) 2), Guid("000C0354-0000-0000-C000-000000000046"), CompilerGenerated]
     internal interface _CommandBarComboBoxEvents
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 1)]

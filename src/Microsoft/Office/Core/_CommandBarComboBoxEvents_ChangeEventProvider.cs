@@ -64,6 +64,9 @@ namespace Microsoft.Office.Core
                 Monitor.Enter(this);
                 try
                 {
+                    // Nothing was added, or the last helper has gone: there is nothing to remove.
+                    if (this.m_aEventSinkHelpers == null)
+                        return;
                     // Captured before RemoveAt. Breaking right after the removal keeps the shifted
                     // indexes from mattering.
                     int num = this.m_aEventSinkHelpers.Count;
@@ -125,8 +128,27 @@ namespace Microsoft.Office.Core
         {
             this.m_ConnectionPointContainer = (UCOMIConnectionPointContainer) A_1;
         }
+        /// <summary>
+        /// Unadvises every helper that is still advised and releases the connection point.
+        /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_CommandBarComboBoxEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }

@@ -112,8 +112,23 @@ namespace Microsoft.Vbe.Interop
             this.m_ConnectionPointContainer = (UCOMIConnectionPointContainer)RCWObject;
         }
 
+        /// <summary>
+        /// Unadvises every sink that is still advised and releases the connection point.
+        /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (null != this.m_ConnectionPoint)
+                {
+                    foreach (_dispCommandBarControlEvents_SinkHelper oSink in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
