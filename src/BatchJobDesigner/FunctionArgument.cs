@@ -24,17 +24,17 @@ namespace Pelrivex.BatchJobDesigner
         private readonly SelectableLinkedList<IReturnable> Value=new SelectableLinkedList<IReturnable>();
         private bool locked = false;
 
-		private EventHandler ChunkEvent;
+        private EventHandler changedEvent;
         public event EventHandler Changed { 
-			add{ChunkEvent = (EventHandler)Delegate.Combine(ChunkEvent,value);}
-			remove{ChunkEvent = (EventHandler)Delegate.Remove(ChunkEvent,value);}
-		}
+            add { changedEvent += value; }
+            remove { changedEvent -= value; }
+        }
 
-		private EventHandler MissingDataEvent;
-		public event EventHandler MissingData { 
-			add{MissingDataEvent = (EventHandler)Delegate.Combine(MissingDataEvent,value);}
-			remove{MissingDataEvent = (EventHandler)Delegate.Remove(MissingDataEvent,value);}
-		}
+        private EventHandler missingDataEvent;
+        public event EventHandler MissingData { 
+            add { missingDataEvent += value; }
+            remove { missingDataEvent -= value; }
+        }
 
         public int Id
         {
@@ -207,13 +207,13 @@ namespace Pelrivex.BatchJobDesigner
 
         private void FunctionArgument_ArgumentsChanged(object sender, EventArgs e)
         {
-            if (ChunkEvent != null) ChunkEvent(this,new EventArgs());
+            if (changedEvent != null) changedEvent(this,new EventArgs());
         }
 
         private void FunctionArgument_EnabledChanged(object sender, EventArgs e)
         {
-            if(!((Function)sender).Enabled && MissingDataEvent != null)
-                MissingDataEvent(this, new EventArgs());
+            if(!((Function)sender).Enabled && missingDataEvent != null)
+                missingDataEvent(this, new EventArgs());
         }
 
         void Declaration_Deleted(object sender, EventArgs e)
@@ -221,7 +221,7 @@ namespace Pelrivex.BatchJobDesigner
             Remove((IReturnable)sender);
             // Only a single-value argument becomes missing when its only value goes away. A
             // multi-line argument just gets shorter.
-            if (!HasManyValues && MissingDataEvent != null) MissingDataEvent(this, new EventArgs());
+            if (!HasManyValues && missingDataEvent != null) missingDataEvent(this, new EventArgs());
         }
 
         public void AddFirst(IReturnable val){
@@ -286,7 +286,7 @@ namespace Pelrivex.BatchJobDesigner
             // Ownership is cleared first, before listeners hear about the removal.
             removed.BelongTo = null;
             Value.Remove(removed);
-            if (deletedEvent != null) deletedEvent(this, new IReturnableRemovedEventArgs (removed));
+            if (removedEvent != null) removedEvent(this, new IReturnableRemovedEventArgs (removed));
             if (removed is Variable) ((Variable)removed).Deleted -= new EventHandler(Declaration_Deleted);
 
             if (removed is Function)
@@ -296,37 +296,37 @@ namespace Pelrivex.BatchJobDesigner
             }
         }
 
-		private IReturnableAddedEventHandler addedEvent; 
+        private IReturnableAddedEventHandler addedEvent; 
         public event IReturnableAddedEventHandler Added { 
-			add{ addedEvent = (IReturnableAddedEventHandler)Delegate.Combine(addedEvent,value);}
-			remove{ addedEvent = (IReturnableAddedEventHandler)Delegate.Remove(addedEvent,value);}
-		}
+            add { addedEvent += value; }
+            remove { addedEvent -= value; }
+        }
 
-		private IReturnableAddedBeforeEventHandler addedBeforeEvent;
+        private IReturnableAddedBeforeEventHandler addedBeforeEvent;
         public event IReturnableAddedBeforeEventHandler AddedBefore { 
-			add{addedBeforeEvent = (IReturnableAddedBeforeEventHandler)Delegate.Combine(addedBeforeEvent,value);}
-			remove{addedBeforeEvent = (IReturnableAddedBeforeEventHandler)Delegate.Remove(addedBeforeEvent,value);}
-		}
+            add { addedBeforeEvent += value; }
+            remove { addedBeforeEvent -= value; }
+        }
 
 
-		private IReturnableAddedAfterEventHandler addedAfterEvent;
+        private IReturnableAddedAfterEventHandler addedAfterEvent;
         public event IReturnableAddedAfterEventHandler AddedAfter { 
-			add{addedAfterEvent = (IReturnableAddedAfterEventHandler)Delegate.Combine(addedAfterEvent,value);}
-			remove{addedAfterEvent = (IReturnableAddedAfterEventHandler)Delegate.Remove(addedAfterEvent,value);}
-		}
+            add { addedAfterEvent += value; }
+            remove { addedAfterEvent -= value; }
+        }
 
-		private IReturnableRemovedEventHandler deletedEvent;
-		public event IReturnableRemovedEventHandler Removed { 
-			add{deletedEvent = (IReturnableRemovedEventHandler)Delegate.Combine(deletedEvent,value);}
-			remove{deletedEvent = (IReturnableRemovedEventHandler)Delegate.Remove(deletedEvent,value);}
-		}
+        private IReturnableRemovedEventHandler removedEvent;
+        public event IReturnableRemovedEventHandler Removed { 
+            add { removedEvent += value; }
+            remove { removedEvent -= value; }
+        }
 
 
         private IReturnableReplaceEventHandler replaceEvent;
         public event IReturnableReplaceEventHandler Replaced {
-            add { replaceEvent = (IReturnableReplaceEventHandler)Delegate.Combine(replaceEvent, value); }
-            remove { replaceEvent = (IReturnableReplaceEventHandler)Delegate.Remove(replaceEvent, value); }
-		}
+            add { replaceEvent += value; }
+            remove { replaceEvent -= value; }
+        }
 
         public bool Locked
         {
