@@ -499,7 +499,7 @@ namespace Pelrivex.BatchJobDesigner
             // The raw list is walked; a disabled function returns at once from its Execute.
             for (var a = actions.First; a != null; a = a.Next)
             {
-                ((Executable)a.Value).Execute();
+                a.Value.Execute();
             }
 
         }

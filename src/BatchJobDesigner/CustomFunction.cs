@@ -29,12 +29,10 @@ namespace Pelrivex.BatchJobDesigner
             // The call's arguments are the parameters of the declaration, in the same order.
             int i = 0;
             foreach (BuiltInFunctions.CreateFunctionVariable parameter in d.Declartion.Args[2].ReturnableList)
-                parameter.Var.CurrentValue = ((Executable)Args[i++].First).Execute();
-            // Each statement must be Executable; otherwise the cast throws an
-            // InvalidCastException.
+                parameter.Var.CurrentValue = Args[i++].First.Execute();
             foreach (IReturnable r in d.ReturnableList)
             {
-                ((Executable)r).Execute();
+                r.Execute();
             }
             return null;
         }

@@ -122,8 +122,8 @@ namespace Pelrivex.BatchJobDesigner
     {
       if (!initialized)
       {
-        // Runs the value only once; the cast fails if value is not an Executable.
-        CurrentValue = ((Executable) value).Execute();
+        // Runs the value only once.
+        CurrentValue = value.Execute();
         initialized = true;
       }
     }

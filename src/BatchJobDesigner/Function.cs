@@ -363,7 +363,7 @@ namespace Pelrivex.BatchJobDesigner
             DeclaredCode func = enviroment.Lang.DefaultNamespace.FindFunction(n.Name);
             if (func != null)
             {
-                Function nFunc = (Function)(((DeclaredCode)func).GetProgram);
+                Function nFunc = (Function)func.GetProgram;
                 foreach (XmlAttribute att in n.Attributes)
                 {
                     switch (att.Name)
