@@ -13,7 +13,7 @@ namespace Pelrivex.BatchJobDesigner
 {
     /// <summary>
     /// Designer-side model of a user-defined function. Its argument list comes from the
-    /// FunctionVariables declaration and is mirrored into a Language skeleton.
+    /// FunctionVariables declaration and is mirrored into a CustomFunctionSkeleton.
     /// </summary>
     public class DeclaredCustomFunction : DeclaredCodeWithSkeleton, IProgram,IVariableCollection,IHaveMultipleReturnables
     {
@@ -25,7 +25,7 @@ namespace Pelrivex.BatchJobDesigner
                 return name;
             }
             // The setter keeps the skeleton's DesignName in step and raises NameChanged, which
-            // lets the Language skeleton rebuild its FunctionName.
+            // lets the CustomFunctionSkeleton rebuild its FunctionName.
             set
             {
                 name = value;
@@ -47,7 +47,7 @@ namespace Pelrivex.BatchJobDesigner
         /// Skeleton that mirrors the declaration's third argument slot (Args[2]). Each
         /// CreateFunctionVariable there maps to exactly one FunctionArg, in the same order.
         /// </summary>
-        private class Language : FunctionSkeleton
+        private class CustomFunctionSkeleton : FunctionSkeleton
         {
             public override FunctionSkeletonArgument[] Arguments
             {
@@ -68,7 +68,7 @@ namespace Pelrivex.BatchJobDesigner
             /// node to insert next to, replace or remove.
             /// </summary>
             Dictionary<CreateFunctionVariable, FunctionArg> argLookup = new Dictionary<CreateFunctionVariable, FunctionArg>();
-            public Language(DeclaredCustomFunction parent, FunctionVariables basedon)
+            public CustomFunctionSkeleton(DeclaredCustomFunction parent, FunctionVariables basedon)
                 : base(true)
             {
                 this.parent = parent;
@@ -82,11 +82,11 @@ namespace Pelrivex.BatchJobDesigner
                 // before calling SetDeclaration.
                 this.FunctionName = "custom_func_" + parent.Name;
                 this.DesignName = parent.Name;
-                basedon.Args[2].Added += Language_Added;
-                basedon.Args[2].Replaced += Language_Replaced;
-                basedon.Args[2].Removed += Language_Removed;
-                basedon.Args[2].AddedAfter += Language_AddedAfter;
-                basedon.Args[2].AddedBefore += Language_AddedBefore;
+                basedon.Args[2].Added += Parameters_Added;
+                basedon.Args[2].Replaced += Parameters_Replaced;
+                basedon.Args[2].Removed += Parameters_Removed;
+                basedon.Args[2].AddedAfter += Parameters_AddedAfter;
+                basedon.Args[2].AddedBefore += Parameters_AddedBefore;
                 parent.NameChanged += parent_NameChanged;
             }
 
@@ -106,7 +106,7 @@ namespace Pelrivex.BatchJobDesigner
                 this.FunctionName = "custom_func_" + parent.Name;
             }
 
-            void Language_AddedBefore(object sender, IReturnableAddedBeforeEventArgs e)
+            void Parameters_AddedBefore(object sender, IReturnableAddedBeforeEventArgs e)
             {
                 FunctionArg fa = CreateArg((CreateFunctionVariable)e.InsertedVal);
                 // The reference variable must already be mirrored, otherwise the lookup throws
@@ -115,21 +115,21 @@ namespace Pelrivex.BatchJobDesigner
                 args.AddBefore(fb, fa);
             }
 
-            void Language_AddedAfter(object sender, IReturnableAddedAfterEventArgs e)
+            void Parameters_AddedAfter(object sender, IReturnableAddedAfterEventArgs e)
             {
                 FunctionArg fa = CreateArg((CreateFunctionVariable)e.InsertedVal);
                 FunctionArg fb = argLookup[(CreateFunctionVariable)e.Refernce];
                 args.AddAfter(fb, fa);
             }
 
-            void Language_Removed(object sender, IReturnableRemovedEventArgs e)
+            void Parameters_Removed(object sender, IReturnableRemovedEventArgs e)
             {
                 FunctionArg fa = argLookup[(CreateFunctionVariable)e.Removed];
                 this.args.Remove(fa);
                 RemoveArg(fa);
             }
 
-            void Language_Replaced(object sender, IReturnableReplaceEventArgs e)
+            void Parameters_Replaced(object sender, IReturnableReplaceEventArgs e)
             {
                 CreateFunctionVariable newRetur = (CreateFunctionVariable)e.InsertedVal;
                 CreateFunctionVariable old = (CreateFunctionVariable)e.Old;
@@ -144,7 +144,7 @@ namespace Pelrivex.BatchJobDesigner
                 RemoveArg(fa);
             }
 
-            void Language_Added(object sender, IReturnableAddedEventArgs e)
+            void Parameters_Added(object sender, IReturnableAddedEventArgs e)
             {
                 FunctionArg newArg = CreateArg((CreateFunctionVariable)e.InsertedVal);
                 if (e.AddFirstOrLast)
@@ -175,13 +175,13 @@ namespace Pelrivex.BatchJobDesigner
             }
             class FunctionArg : FunctionSkeletonArgument
             {
-                Language parent;
+                CustomFunctionSkeleton parent;
                 CreateFunctionVariable basedon;
                 public CreateFunctionVariable Basedon
                 {
                     get { return this.basedon; }
                 }
-                public FunctionArg(Language parent, CreateFunctionVariable basedon)
+                public FunctionArg(CustomFunctionSkeleton parent, CreateFunctionVariable basedon)
                     : base(parent)
                 {
 
@@ -203,7 +203,7 @@ namespace Pelrivex.BatchJobDesigner
         private readonly SelectableLinkedList<IReturnable> Value = new SelectableLinkedList<IReturnable>();
         public DeclaredCustomFunction()
         {
-            // Assigned before SetDeclaration because the Language skeleton reads parent.Name in
+            // Assigned before SetDeclaration because the CustomFunctionSkeleton reads parent.Name in
             // its constructor.
             this.name = "Custom Function";
             Function func = (Function)BatchDesigner.Instance.Lang.FindBuiltInFunction(typeof(FunctionVariables)).GetProgram;
@@ -284,9 +284,9 @@ namespace Pelrivex.BatchJobDesigner
             {
                 return false;
             }
-            Language lang = new Language(this, fv);
+            CustomFunctionSkeleton skeleton = new CustomFunctionSkeleton(this, fv);
 
-            this.Skeleton = lang;
+            this.Skeleton = skeleton;
 
             this.declartion = fv;
             return true;
