@@ -7,17 +7,17 @@ namespace Pelrivex.BatchJobDesigner
 {
     public class BuiltInFunction : DeclaredCodeWithSkeleton
     {
-        private Type t;
+        private Type functionType;
         
-        public BuiltInFunction(Type t, FunctionSkeleton skeleton)
+        public BuiltInFunction(Type functionType, FunctionSkeleton skeleton)
         {
             this.Skeleton = skeleton;
-            this.t = t;
+            this.functionType = functionType;
         }
 
         public override Interfaces.Executable GetProgram
         {
-            get { return Function.Create(t, Skeleton); }
+            get { return Function.Create(functionType, Skeleton); }
         }
     }
 }

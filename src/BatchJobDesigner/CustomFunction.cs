@@ -9,28 +9,28 @@ namespace Pelrivex.BatchJobDesigner
     /// </summary>
     public class CustomFunction : Function
     {
-        private DeclaredCustomFunction d;
+        private DeclaredCustomFunction declaration;
         
-        public CustomFunction(DeclaredCustomFunction d)
+        public CustomFunction(DeclaredCustomFunction declaration)
         {
-            this.d = d;            
-            BelongTo = d;
-            LoadInfo(d.Skeleton);
-            d.SkeletonChanged += new ChangedVariableEventHandler(d_SkeletonChanged);
+            this.declaration = declaration;            
+            BelongTo = declaration;
+            LoadInfo(declaration.Skeleton);
+            declaration.SkeletonChanged += new ChangedVariableEventHandler(declaration_SkeletonChanged);
         }
 
-        void d_SkeletonChanged(object sender, ChangedVariableEventArgs e)
+        void declaration_SkeletonChanged(object sender, ChangedVariableEventArgs e)
         {
-            LoadInfo(d.Skeleton);
+            LoadInfo(declaration.Skeleton);
         }
 
         public override object ExecuteCode()
         {
             // The call's arguments are the parameters of the declaration, in the same order.
             int i = 0;
-            foreach (BuiltInFunctions.CreateFunctionVariable parameter in d.Declartion.Args[2].ReturnableList)
+            foreach (BuiltInFunctions.CreateFunctionVariable parameter in declaration.Declartion.Args[2].ReturnableList)
                 parameter.Var.CurrentValue = Args[i++].First.Execute();
-            foreach (IReturnable r in d.ReturnableList)
+            foreach (IReturnable r in declaration.ReturnableList)
             {
                 r.Execute();
             }

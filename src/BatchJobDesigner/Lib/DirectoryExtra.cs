@@ -7,10 +7,9 @@ namespace Pelrivex.BatchJobDesigner.Lib
     {
         public static void CreateMissingDir(string to)
         {
-            // Despite its name, isFile is true when there is no extension, and the path is then
-            // treated as a folder to create.
-            bool isFile = Path.GetExtension(to).Equals("");
-            if (isFile)
+            // A path without an extension is treated as a folder to create.
+            bool isFolder = Path.GetExtension(to).Equals("");
+            if (isFolder)
             {
                 if (!Directory.Exists(to))
                 {
