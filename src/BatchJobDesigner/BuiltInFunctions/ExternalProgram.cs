@@ -22,7 +22,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             // Cleared on each run, so variables from an earlier run are not removed again.
             this.vars.Clear();
-            program = (String)((Executable)Args[0].First).Execute();
+            program = (String)Args[0].First.Execute();
         }
 
         public override object ExecuteCode()
@@ -47,7 +47,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 // Statements run in the order Enviroment_Added placed them.
                 foreach (IReturnable ret in this.Args[1].ReturnableList)
                 {
-                    ((Executable)ret).Execute();
+                    ret.Execute();
                 }
             }
             finally

@@ -71,12 +71,12 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         private void updateMsg()
         {
             // Args[0] must evaluate to a string, and Args[1] to a Type, or the casts throw.
-            functionSkeleton.DesignMessage = (string)((Executable)Args[0].First).Execute();
+            functionSkeleton.DesignMessage = (string)Args[0].First.Execute();
         }
 
         private void updateReturnType()
         {
-            functionSkeleton.ReturnType = (Type)((Executable)Args[1].First).Execute();
+            functionSkeleton.ReturnType = (Type)Args[1].First.Execute();
         }
     }
 }

@@ -24,16 +24,16 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             foreach (IReturnable a in ConditionsArg.ReturnableList)
             {
                 // Each condition must return a boxed Boolean, or the cast throws.
-                innerLoopBreaked = (Boolean)((Executable)a).Execute();
+                innerLoopBreaked = (Boolean)a.Execute();
                 if (!innerLoopBreaked) break;
             }
 
             if (innerLoopBreaked)
                 foreach (IReturnable a in ThenArg.ReturnableList)
-                    ((Executable)a).Execute();
+                    a.Execute();
             else
                 foreach (IReturnable a in  ElseArg.ReturnableList)
-                    ((Executable)a).Execute();
+                    a.Execute();
 
             return null;
         }

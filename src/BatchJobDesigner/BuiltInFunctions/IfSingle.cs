@@ -17,12 +17,12 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 // Only the selected branch is executed, so the other branch's side effects never
                 // happen.
                 if (Args[1].ReturnableList.Count > 0)
-                    return ((Executable)(Args[1].First)).Execute();
+                    return Args[1].First.Execute();
             }
             else
             {
                 if (Args[2].ReturnableList.Count > 0)
-                    return ((Executable)(Args[2].First)).Execute();
+                    return Args[2].First.Execute();
             }
 
             return null;

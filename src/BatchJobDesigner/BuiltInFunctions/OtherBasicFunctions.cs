@@ -177,15 +177,15 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             // Both arguments are run at design time: the first for the name, the second for the
             // type whose default constant starts the variable.
-            this.var = ivc.CreateVariable(((string)((Executable)Args[0].First).Execute()), Constant.CreateDefaultConstant((Type)((Executable)Args[1].First).Execute()));
+            this.var = ivc.CreateVariable((string)Args[0].First.Execute(), Constant.CreateDefaultConstant((Type)Args[1].First.Execute()));
         }
 
         internal void DesignVariable(DeclaredVariable var)
         {
-            var.Name = ((string)((Executable)Args[0].First).Execute());
+            var.Name = (string)Args[0].First.Execute();
             // The type the second argument holds, whose default constant starts the variable, as
             // in the overload above.
-            var.ReturnType = (Type)((Executable)Args[1].First).Execute();
+            var.ReturnType = (Type)Args[1].First.Execute();
             var.Value = Constant.CreateDefaultConstant(var.ReturnType);
         }
 

@@ -34,7 +34,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         public override object ExecuteCode()
         {
             Variable first = (Variable)Args[0].First;
-            first.CurrentValue = ((Executable)Args[1].First).Execute();
+            first.CurrentValue = Args[1].First.Execute();
             return null;
         }
     }

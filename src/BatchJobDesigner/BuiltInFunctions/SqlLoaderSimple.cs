@@ -40,12 +40,12 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         protected override void InitializeFunction()
         {
             // All arguments are evaluated once, before logging and execution.
-            server = (string)((Executable)Args[0].First).Execute();
-            user = (string)((Executable)Args[1].First).Execute();
-            pass = (string)((Executable)Args[2].First).Execute();
-            data = (string)((Executable)Args[3].First).Execute();
-            ctl = (string)((Executable)Args[4].First).Execute();
-            logfolder = (string)((Executable)Args[5].First).Execute();
+            server = (string)Args[0].First.Execute();
+            user = (string)Args[1].First.Execute();
+            pass = (string)Args[2].First.Execute();
+            data = (string)Args[3].First.Execute();
+            ctl = (string)Args[4].First.Execute();
+            logfolder = (string)Args[5].First.Execute();
             // The seventh argument is optional; when it is not a variable, the found log files are
             // not reported.
             logfiles = Args[6].First as Variable;

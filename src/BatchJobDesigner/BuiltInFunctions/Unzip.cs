@@ -27,7 +27,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             // for files that already exist.
             ZipFolder = FirstArg;
             ToPath = SecondArg;
-            OverwriteAction = (ExtractExistingFileAction)((Executable)Args[2].First).Execute();
+            OverwriteAction = (ExtractExistingFileAction)Args[2].First.Execute();
         }
 
         protected override void LogBeforeAction()

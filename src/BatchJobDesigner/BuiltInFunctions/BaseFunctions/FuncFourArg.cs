@@ -7,6 +7,6 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions
         /// <summary>
         /// Evaluated again on every read, so side effects repeat.
         /// </summary>
-        protected object FourthArg { get { return ((Executable)Args[3].First).Execute(); } }
+        protected object FourthArg { get { return Args[3].First.Execute(); } }
     }
 }

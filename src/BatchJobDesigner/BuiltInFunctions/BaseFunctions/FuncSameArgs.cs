@@ -7,7 +7,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions
         /// </summary>
         protected T SecondArg
         {
-            get { return (T)Args[1].First.Execute<T>(); }
+            get { return Args[1].First.Execute<T>(); }
         }
     }
 
@@ -18,7 +18,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions
     {
         protected T ThirdArg
         {
-            get { return (T)Args[2].First.Execute<T>(); }
+            get { return Args[2].First.Execute<T>(); }
         }
     }
 }

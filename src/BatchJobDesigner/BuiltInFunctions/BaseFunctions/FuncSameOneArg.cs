@@ -11,7 +11,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions
         /// </summary>
         protected T FirstArg
         {
-            get { return (T)Args[0].First.Execute<T>(); }
+            get { return Args[0].First.Execute<T>(); }
         }
     }
 }

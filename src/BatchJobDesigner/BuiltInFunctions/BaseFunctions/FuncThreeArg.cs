@@ -10,7 +10,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions
         /// </summary>
         protected object ThirdArg
         {
-            get { return ((Executable)Args[2].First).Execute(); }
+            get { return Args[2].First.Execute(); }
         }
     }
 }
