@@ -20,15 +20,15 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             // All conditions must be true; the loop stops at the first false one. With no
             // conditions the flag stays false, so the else branch runs.
-            bool innerLoopBreaked=false;
+            bool allConditionsTrue=false;
             foreach (IReturnable a in ConditionsArg.ReturnableList)
             {
                 // Each condition must return a boxed Boolean, or the cast throws.
-                innerLoopBreaked = (Boolean)a.Execute();
-                if (!innerLoopBreaked) break;
+                allConditionsTrue = (Boolean)a.Execute();
+                if (!allConditionsTrue) break;
             }
 
-            if (innerLoopBreaked)
+            if (allConditionsTrue)
                 foreach (IReturnable a in ThenArg.ReturnableList)
                     a.Execute();
             else
