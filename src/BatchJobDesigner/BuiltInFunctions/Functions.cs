@@ -142,17 +142,16 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 
         public override object ExecuteCode()
         {
-            // This local hides the field; the field is set below once the target is known.
-            string newto = to;
+            string destination = to;
             DirectoryExtra.CreateMissingDir(to);
             // No extension means the target is a folder and the source file name is appended.
-            bool isFile = Path.GetExtension(to).Equals("");
-            if (isFile)
+            bool isFolder = Path.GetExtension(to).Equals("");
+            if (isFolder)
             {
-                newto += "\\" + Path.GetFileName(from);
+                destination += "\\" + Path.GetFileName(from);
             }
-            this.tofile = newto;
-            this.newto = newto;
+            this.tofile = destination;
+            this.newto = destination;
             if (!overwrite)
             {
                 // Without overwrite a numbered free name is used; with overwrite an existing
