@@ -89,10 +89,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     {
         public override object ExecuteCode()
         {
-            // The value is a count of years despite the name.
-            int days = (int)FirstArg;
+            int years = (int)FirstArg;
             DateTime date = (DateTime)SecondArg;
-            return date.AddYears(days);
+            return date.AddYears(years);
         }
     }
 
@@ -102,9 +101,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             // The value is a count of months; a day past the new month's end is clamped to its
             // last day.
-            int days = (int)FirstArg;
+            int months = (int)FirstArg;
             DateTime date = (DateTime)SecondArg;
-            return date.AddMonths(days);
+            return date.AddMonths(months);
         }
     }
 }
