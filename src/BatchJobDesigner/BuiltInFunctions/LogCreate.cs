@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using Pelrivex.BatchJobDesigner.BuiltInFunctions.BaseFunctions;
 using Pelrivex.BatchJobDesignerLib;
 using System.Reflection;
@@ -32,70 +30,6 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             logger.logMessageWithoutTimeStamp("User: "+System.Environment.UserName);
 
             return logger;
-        }
-    }
-
-    public class AddAutoLog : FuncSameOneArg<BatchLogger>
-    {
-        protected override void OnLoad(){        
-        }
-
-        public override object ExecuteCode()
-        {            
-            Enviroment.AddAutoLog(FirstArg);
-            return null;
-        }
-    }
-
-    public class MailWarnerSend : FuncSameOneArg<MailWarner>
-    {
-        public override object ExecuteCode()
-        {
-            MailWarner mw = FirstArg;
-            mw.SendMail();
-            return null;
-        }
-        
-    }
-
-    public class MailWarnerAddWarning : FuncThreeArg
-    {
-
-        public override bool CanAutoLog
-        {
-            get
-            {
-                return true;
-            }
-        }
-
-        protected override bool DefaultAutLog()
-        {
-            return true;
-        }
-
-        public override object ExecuteCode()
-        {
-            string message = (string)FirstArg;
-            MailWarner mw = (MailWarner)SecondArg;
-            Priority prior = (Priority)ThirdArg;
-            // Every warning above None raises the process exit code by one, so the exit code
-            // counts the warnings sent.
-            if (!Equals(prior, Priority.None)) Environment.ExitCode++;
-            mw.AddMessage(message, prior);
-
-            logAutoHeadline("Warning sent with mail: " + message);
-
-            return null;
-        }
-    }
-
-    public class LogClose : FuncSameOneArg<BatchLogger>
-    {
-        public override object ExecuteCode()
-        {
-            FirstArg.close();
-            return null;
         }
     }
 }
