@@ -1,7 +1,7 @@
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {
     /// <summary>
-    /// Adds ints in spite of its name; no fractional values reach it.
+    /// Adds two reals.
     /// </summary>
     public class AdditionReal : BaseFunctions.FuncSameTwoArg<double>
     {
