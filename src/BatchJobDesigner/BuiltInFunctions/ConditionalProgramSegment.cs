@@ -20,14 +20,14 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         /// </summary>
         protected bool CheckConditions()
         {
-            bool failed = false;
+            bool allConditionsTrue = false;
             foreach (var condition in ConditionsArg.ReturnableList)
             {
-                failed = (bool)condition.Execute();
-                if (!failed)
+                allConditionsTrue = (bool)condition.Execute();
+                if (!allConditionsTrue)
                     break;
             }
-            return failed;
+            return allConditionsTrue;
         }
         public override object ExecuteCode()
         {
@@ -43,28 +43,28 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     /// </summary>
     public class AdvConditionalProgramSegment : ConditionalProgramSegment
     {
-        int CheckTimer;
+        int CheckPeriod;
         bool failed;
-        bool CheckTimerInit;
+        bool CheckBeforeStart;
         bool closingThread;
         Exception e;
-        System.Threading.Thread Continue;
+        System.Threading.Thread Worker;
         public override object ExecuteCode()
         {
             failed = false;
             closingThread = false;
-            CheckTimer = Args[4].First.Execute<int>();
-            CheckTimerInit = Args[5].First.Execute<bool>();
-            if (CheckTimerInit && !CheckConditions()) return null;
-            System.Threading.Timer ckeckin = new System.Threading.Timer(new System.Threading.TimerCallback(OnTimeout));
-            Continue = new System.Threading.Thread(ThreadedScript);
-            Continue.Start();
+            CheckPeriod = Args[4].First.Execute<int>();
+            CheckBeforeStart = Args[5].First.Execute<bool>();
+            if (CheckBeforeStart && !CheckConditions()) return null;
+            System.Threading.Timer timer = new System.Threading.Timer(new System.Threading.TimerCallback(OnTimeout));
+            Worker = new System.Threading.Thread(ThreadedScript);
+            Worker.Start();
             // The timer starts only after the worker thread exists, so OnTimeout always finds
-            // Continue set. A period of 0 turns the timer off, since Change with 0 fires once at
+            // Worker set. A period of 0 turns the timer off, since Change with 0 fires once at
             // once and never repeats.
-            ckeckin.Change(CheckTimer * 1000, CheckTimer * 1000);
-            Continue.Join();
-            ckeckin.Dispose();
+            timer.Change(CheckPeriod * 1000, CheckPeriod * 1000);
+            Worker.Join();
+            timer.Dispose();
             if (failed)
                 ExecuteFail(e);
             return null;
@@ -86,7 +86,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 }
             }
             if (abort)
-                Continue.Abort();
+                Worker.Abort();
         }
         private void ThreadedScript()
         {

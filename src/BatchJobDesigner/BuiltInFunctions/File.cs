@@ -7,7 +7,7 @@ using Pelrivex.BatchJobDesigner.Lib;
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {
     /// <summary>
-    /// Only the first argument is used, and the length is returned as a long in bytes.
+    /// Only the first argument is used, and the length is returned as an integer in bytes.
     /// </summary>
     public class GetFileLength : FuncTwoArg
     {
