@@ -13,7 +13,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         /// </summary>
         protected override void InitializeFunction()
         {
-            file = (String)this.FirstArg;
+            file = this.FirstArg;
         }
 
         protected override bool DefaultAutLog()

@@ -13,9 +13,9 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     /// </summary>
     public class ZipFileToFolder : FuncSameThreeArg<string>
     {
-        String ZipFolder;
+        String ZipPath;
         String Filepath; 
-        String archive;
+        String FolderInZip;
 
         protected override bool DefaultAutLog()
         {
@@ -33,16 +33,16 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         protected override void InitializeFunction()
         {
             // The zip path is the second argument, not the first.
-            ZipFolder = (String)this.SecondArg;
-            Filepath = (String)this.FirstArg;
-            archive = (String)this.ThirdArg;
+            ZipPath = this.SecondArg;
+            Filepath = this.FirstArg;
+            FolderInZip = this.ThirdArg;
         }
 
         protected override void LogBeforeAction()
         {
             logHeadline("Zipping file to folder");
             logEntry("File: " + Filepath);
-            logEntry("Zip folder: " + ZipFolder);
+            logEntry("Zip folder: " + ZipPath);
         }
 
         protected override void LogAfterAction()
@@ -56,12 +56,12 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             ZipFile zip;
             // An existing archive is opened and added to. Otherwise a new one is created at that
             // path.
-            if(File.Exists(ZipFolder)) {
-                zip = ZipFile.Read(ZipFolder);
+            if(File.Exists(ZipPath)) {
+                zip = ZipFile.Read(ZipPath);
             } else{
                 //First recursively create necessary directories
-                DirectoryExtra.CreateMissingDir(ZipFolder);
-                zip = new ZipFile(ZipFolder);
+                DirectoryExtra.CreateMissingDir(ZipPath);
+                zip = new ZipFile(ZipPath);
             }
 
             
@@ -70,7 +70,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 
             // Name clashes get a counter: if "a.txt" exists the name becomes "a1.txt", then
             // "a2.txt".
-            while (zip.ContainsEntry(archive + name))
+            while (zip.ContainsEntry(FolderInZip + name))
             {
                 name = Path.GetFileNameWithoutExtension(Filepath) + no + Path.GetExtension(Filepath);
                 no++;
@@ -83,7 +83,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             File.Copy(Filepath, newpath, true);
                      
             // Add to zip
-            zip.AddFile(newpath, archive);
+            zip.AddFile(newpath, FolderInZip);
 
             // Save
             zip.Save();
