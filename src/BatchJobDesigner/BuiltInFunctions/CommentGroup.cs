@@ -14,7 +14,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             foreach (var setStat in Args[1].ReturnableList)
             {
-                ((Interfaces.Executable)setStat).Execute();
+                setStat.Execute();
             }
             return null;
         }
