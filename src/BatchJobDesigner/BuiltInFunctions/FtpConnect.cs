@@ -24,8 +24,8 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 // Active mode: the server opens the data connection back to this machine.
                 clientFtp.PassiveMode = false;
                 // The first argument of Connect and Login is the timeout passed to the client.
-                clientFtp.Connect(0x1e8480, FtpSiteAddress, FtpPort);
-                clientFtp.Login(0x1312d00, UserName, Password);
+                clientFtp.Connect(2000000, FtpSiteAddress, FtpPort);
+                clientFtp.Login(20000000, UserName, Password);
                 return clientFtp;           
         }
     }

@@ -3,7 +3,7 @@ using BytesRoad.Net.Ftp;
 namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {
     /// <summary>
-    /// Ends the session of a client returned by FtpConnect, with 0x7d0 as the timeout.
+    /// Ends the session of a client returned by FtpConnect, with 2000 as the timeout.
     /// </summary>
     public class FtpDisconnect : BaseFunctions.FuncSameOneArg<FtpClient>
     {
@@ -11,7 +11,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             FtpClient clientFtp = FirstArg;
             logHeadline("Ftp: "+clientFtp.ToString()+" - Disconnect");
-            clientFtp.Disconnect(0x7d0);
+            clientFtp.Disconnect(2000);
             return null;
         }
     }
