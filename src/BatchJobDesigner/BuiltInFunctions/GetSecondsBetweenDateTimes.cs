@@ -17,7 +17,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             DateTime t1 = SecondArg;
 
             // Calculate difference in seconds
-            return (int)((t1.Ticks - t0.Ticks) / 10000000L);
+            return (int)((t1.Ticks - t0.Ticks) / TimeSpan.TicksPerSecond);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             // Only the file's own hidden flag is checked, so files inside a hidden folder are
             // still listed.
-            return new List<string>((from f in new List<string>(Directory.GetFiles(FirstArg, "*.*", SearchOption.AllDirectories)) where (File.GetAttributes(f) & FileAttributes.Hidden) == 0 select f).ToList());
+            return (from f in Directory.GetFiles(FirstArg, "*.*", SearchOption.AllDirectories) where (File.GetAttributes(f) & FileAttributes.Hidden) == 0 select f).ToList();
         }
     }
 }

@@ -13,8 +13,8 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             // Arguments are directory, search pattern and SearchOption. Files with the Hidden
             // attribute are dropped. The attribute is read per file, so a file removed during the
             // listing throws.
-            return new List<string>((new List<String>(
-                Directory.GetFiles((String)this.FirstArg, (String)this.SecondArg, (SearchOption)this.ThirdArg)))
+            return new List<string>(
+                Directory.GetFiles((String)this.FirstArg, (String)this.SecondArg, (SearchOption)this.ThirdArg)
                 .Where(f => (File.GetAttributes(f) & FileAttributes.Hidden) == 0));
         }
     }
