@@ -11,9 +11,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     {
         public override object ExecuteCode()
         {
-            PriorityRecipient ret = new PriorityRecipient() { mail = (string)FirstArg, priority = (Priority)SecondArg };
-
-            return ret;
+            return new PriorityRecipient() { mail = (string)FirstArg, priority = (Priority)SecondArg };
         }
     }
 }

@@ -8,11 +8,11 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     {
         public override object ExecuteCode()
         {
-            int days = (int)FirstArg;
+            int day = (int)FirstArg;
             DateTime date = (DateTime)SecondArg;
             // Replaces the day of the month; a day outside the month's range throws, and
             // milliseconds are dropped.
-            return new DateTime(date.Year, date.Month, days, date.Hour, date.Minute, date.Second);
+            return new DateTime(date.Year, date.Month, day, date.Hour, date.Minute, date.Second);
         }
 
     }

@@ -15,8 +15,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
             DateTime t = (DateTime)SecondArg;
 
             // Transfer the data to the new data
-            DateTime r = new DateTime(year, t.Month, t.Day, t.Hour, t.Minute, t.Second);
-            return r;
+            return new DateTime(year, t.Month, t.Day, t.Hour, t.Minute, t.Second);
         }
     }
 }

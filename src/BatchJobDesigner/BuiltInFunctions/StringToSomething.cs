@@ -27,12 +27,10 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
                 return DateTime.Parse(FirstArg,new CultureInfo("fr-FR", false));
             }
 
-            DateTime dt = DateTime.ParseExact(
+            return DateTime.ParseExact(
                     FirstArg,
                     format,
                     new CultureInfo("en-US", false));
-            
-            return dt;
 
         }
     }
