@@ -13,14 +13,14 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         /// </summary>
         public override object ExecuteCode()
         {
-            string path =  (String)this.FirstArg;
+            string text =  (String)this.FirstArg;
             string from =  (String)this.SecondArg;
             string to = (String)this.ThirdArg;
       
 
             // Replaces every occurrence, case sensitive. A null or empty old value throws, and a
             // null new value removes the matches.
-            return (path.Replace(from, to));
+            return (text.Replace(from, to));
         }
     }
 

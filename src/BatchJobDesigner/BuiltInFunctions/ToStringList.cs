@@ -10,8 +10,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
     public override object ExecuteCode()
     {
       var a = (Dictionary<string, object>)Args[0].First.Execute();
-      var ret = new List<string>(a.Keys);
-      return ret;
+      return new List<string>(a.Keys);
     }
   }
 }

@@ -7,7 +7,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 {
     public class Unzip : FuncSameTwoArg<String>
     {
-        String ZipFolder;
+        String ZipPath;
         String ToPath;
         ExtractExistingFileAction OverwriteAction;
 
@@ -25,7 +25,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         {
             // Argument 0 is the archive path, 1 is the target folder, and 2 is the DotNetZip rule
             // for files that already exist.
-            ZipFolder = FirstArg;
+            ZipPath = FirstArg;
             ToPath = SecondArg;
             OverwriteAction = (ExtractExistingFileAction)Args[2].First.Execute();
         }
@@ -33,7 +33,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         protected override void LogBeforeAction()
         {
             logHeadline("Unzipping started");
-            logEntry("Zip folder: " + ZipFolder);
+            logEntry("Zip folder: " + ZipPath);
             logEntry("To: " + ToPath);
         }
 
@@ -44,7 +44,7 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
         public override object ExecuteCode()
         {
             // The archive is closed also when ExtractAll throws.
-            ZipFile z= ZipFile.Read(ZipFolder);
+            ZipFile z= ZipFile.Read(ZipPath);
             try
             {
                 z.ExtractAll(ToPath, OverwriteAction);

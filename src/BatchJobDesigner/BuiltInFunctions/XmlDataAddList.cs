@@ -23,25 +23,25 @@ namespace Pelrivex.BatchJobDesigner.BuiltInFunctions
 
     public override object ExecuteCode()
     {
-      XmlElement jobInstaller;
+      XmlElement listElement;
       // Throws if the document has no datafile root element.
       if (doc["datafile"][var] == null)
       {
-        jobInstaller = doc.CreateElement(var);
-        doc["datafile"].AppendChild(jobInstaller);        
+        listElement = doc.CreateElement(var);
+        doc["datafile"].AppendChild(listElement);        
       }
       else
       {
-        jobInstaller = doc["datafile"][var];
+        listElement = doc["datafile"][var];
       }
       // Clears old children and attributes so repeated runs do not pile up entries.
-      jobInstaller.RemoveAll();
+      listElement.RemoveAll();
       foreach (var a in val)
       {
-        jobInstaller.AppendChild(doc.CreateTextNode(a));
+        listElement.AppendChild(doc.CreateTextNode(a));
         // An empty comment after each text node keeps adjacent strings as separate nodes, so they
         // stay apart in the saved XML.
-        jobInstaller.AppendChild(doc.CreateComment(""));
+        listElement.AppendChild(doc.CreateComment(""));
       }
       return null;
     }
