@@ -310,8 +310,8 @@ namespace Pelrivex.BatchJobDesignerLib
             {
                 string fileName = f.Name;
                 // The program's logs are the files this logger names: <log name>_<time>.log.
-                string programName = this.logName + "_";
-                if (fileName.StartsWith(programName))
+                string logPrefix = this.logName + "_";
+                if (fileName.StartsWith(logPrefix))
                 {
                     if (f.LastAccessTime < DateTime.Now.AddMonths(-1))
                     {
@@ -331,9 +331,7 @@ namespace Pelrivex.BatchJobDesignerLib
             if (!statisticsPath.EndsWith(@"\"))
                 statisticsPath = statisticsPath + @"\";
 
-            String path = statisticsPath + this.logName.Substring(0, this.logName.Length) + ".xml";
-            
-            XmlDocument doc = new XmlDocument();
+            String path = statisticsPath + this.logName + ".xml";
             
             if (File.Exists(path))
             {
