@@ -52,7 +52,7 @@ namespace Pelrivex.BatchJobDesignerLib
                 // Moves back, reads one byte and moves back again, so the position ends before the
                 // byte just read.
                 s.Position--;
-                int c = (char)s.ReadByte();
+                int c = s.ReadByte();
                 s.Position--;
                 if (c == '\n')
                 {

@@ -8,7 +8,7 @@ namespace Pelrivex.BatchJobDesignerLib.Events
     public class ChangedVariableEventArgs : EventArgs
     {
         object old;
-        object newe;
+        object newValue;
 
         public object Old
         {
@@ -22,18 +22,18 @@ namespace Pelrivex.BatchJobDesignerLib.Events
         {
             get
             {
-                return newe;
+                return newValue;
             }
             set
             {
-                newe = value;
+                newValue = value;
             }
         }
 
         public ChangedVariableEventArgs(object Old, object New)
         {
             old = Old;
-            newe = New;
+            newValue = New;
         }
     }
 }

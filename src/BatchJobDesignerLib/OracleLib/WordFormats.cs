@@ -9,7 +9,7 @@ namespace Pelrivex.BatchJobDesignerLib.OracleLib
     /// </summary>
     public class WordFormats
     {
-        static Dictionary<string, Microsoft.Office.Interop.Word.WdSaveFormat> m = WordFormats.generateMap();
+        static Dictionary<string, Microsoft.Office.Interop.Word.WdSaveFormat> formats = WordFormats.generateMap();
         static Dictionary<string, Microsoft.Office.Interop.Word.WdSaveFormat> generateMap()
         {
             return new Dictionary<string, Microsoft.Office.Interop.Word.WdSaveFormat>(){
@@ -28,7 +28,7 @@ namespace Pelrivex.BatchJobDesignerLib.OracleLib
             if (ext.StartsWith("."))
                 ext = ext.Substring(1);
             Microsoft.Office.Interop.Word.WdSaveFormat ret;
-            if (m.TryGetValue(ext.ToLower(), out ret))
+            if (formats.TryGetValue(ext.ToLower(), out ret))
                 return ret;
             throw new Exception("unknown file format extension " + ext);
         }
