@@ -33,8 +33,8 @@ namespace Pelrivex.BatchJob.Language.FunctionSkeletons
             arg = new FunctionSkeletonArgument(this);
             arg.InputType = typeof(Pelrivex.BatchJobDesignerLib.PriorityRecipient);
             arg.MultiLine = true;
-            // ArgumentName and DesignName are set here, as on the other multi-line arguments in
-            // this file, while the single-value arguments leave them unset.
+            // ArgumentName and DesignName are set here, as on the other multi-line arguments,
+            // while the single-value arguments leave them unset.
             arg.ArgumentName = "mail_recipients";
             arg.DesignName = "Add - Recipient";
             t_arguments.AddLast(arg);

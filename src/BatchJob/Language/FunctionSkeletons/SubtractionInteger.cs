@@ -11,8 +11,8 @@ namespace Pelrivex.BatchJob.Language.FunctionSkeletons
     {
         public SubtractionInteger()
         {
-            // Unlike the other FunctionName values in this file, this one is upper case. It is
-            // kept exactly as written.
+            // Unlike most other FunctionName values, this one is upper case. It is kept exactly
+            // as written.
             this.FunctionName = "INTEGER_SUBTRACTION";
             this.DesignName = "Subtraction";
             this.DesignMessage = "%var% - %var%";
